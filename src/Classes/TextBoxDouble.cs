@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+
+namespace LoopFilterTool.Classes {
+    /// <summary>
+    /// Mirrors a TextBox's text as a double. FormBox must be set before Value, TextValue or
+    /// CheckValue is used.
+    /// </summary>
+    public class TextBoxDouble {
+        private double _Value;
+        private TextBox _FormBox;
+        public TextBox FormBox {
+            get {
+                return _FormBox;
+            }
+            set {
+                _FormBox = value;
+            }
+        }
+        public double Value {
+            get {
+                CheckActualValue();
+                return _Value;
+            }
+            set {
+                _Value = value;
+                FormBox.Text = _Value.ToString();
+            }
+        }
+        public void CheckValue() {
+            // Rewrites the box from the stored value, not from the box's current text.
+            FormBox.Text = TextValue;
+        }
+
+        private void CheckActualValue() {
+            // Double.Parse throws on empty or non-numeric text, so reading Value fails while the
+            // box holds an invalid entry.
+            double actual = Double.Parse(FormBox.Text);
+            if (_Value != actual) {
+                _Value = actual;
+            }
+        }
+        public string TextValue {
+            get {
+                return _Value.ToString();
+            }
+            set {
+                _Value = Double.Parse(value);
+                FormBox.Text = value;
+            }
+        }
+    }
+}
