@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LoopFilterTool.Classes;
+using LoopFilterTool.Forms;
+
+// Every test shares LFGlobals.Instance and the one main window: they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LoopFilterTool.Tests
+{
+    /// <summary>
+    /// Runs the program's forms on one UI thread with a message loop, as Program.Main does, and
+    /// answers the modal dialogs (message boxes, file dialogs) that a job opens.
+    /// </summary>
+    public static class Gui
+    {
+        private static Control invoker;
+        private static mainForm main;
+
+        /// <summary>
+        /// Where the main window looks for the start-up design: beside the running exe, which for
+        /// the tests is the test host in the SDK's folder.
+        /// </summary>
+        public static readonly string StartupDesign = Path.Combine(Application.StartupPath, "Resources", "ini_.tps");
+        public static readonly string ShippedDesign = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "ini_.tps");
+
+        static Gui()
+        {
+            // The UI thread must not touch this class's statics before this constructor ends.
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Control uiControl = null;
+            Thread thread = new Thread(() =>
+            {
+                Application.EnableVisualStyles();
+                uiControl = new Control();
+                IntPtr handle = uiControl.Handle;
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            invoker = uiControl;
+        }
+
+        public static void Run(Action job)
+        {
+            Exception error = null;
+            invoker.Invoke((MethodInvoker)(() => { try { job(); } catch (Exception e) { error = e; } }));
+            if (error != null) throw new Exception("On the UI thread: " + error.Message, error);
+        }
+
+        public static T Run<T>(Func<T> job)
+        {
+            T result = default(T);
+            Run(() => { result = job(); });
+            return result;
+        }
+
+        /// <summary>
+        /// The main window, created and shown once as Program creates it; each call first loads the
+        /// shipped design again and closes the chart windows, so that a test starts from it.
+        /// </summary>
+        public static mainForm Main()
+        {
+            return Run(() =>
+            {
+                if (main == null)
+                {
+                    PutStartupDesign(ShippedDesign);
+                    main = new mainForm();
+                    main.Show();
+                    RemoveStartupDesign();
+                }
+                foreach (chartForm chart in LFGlobals.Instance.Charts.Where(c => c != null && !c.IsDisposed).ToList()) chart.Close();
+                Array.Clear(LFGlobals.Instance.Charts, 0, LFGlobals.Instance.Charts.Length);
+                LFGlobals.Instance.Variables = new Constants();
+                main.passive_RadioButton.Checked = true;
+                main.standardValues_CheckBox.Checked = false;
+                Methods.OpenSpecificFile(ShippedDesign);
+                LFGlobals.Instance.CheckAll();
+                return main;
+            });
+        }
+
+        /// <summary>
+        /// Puts a design where the start loads it from, for as long as a test needs it there.
+        /// </summary>
+        public static void PutStartupDesign(string design)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(StartupDesign));
+            File.Copy(design, StartupDesign, true);
+        }
+
+        public static void RemoveStartupDesign()
+        {
+            File.Delete(StartupDesign);
+            if (!Directory.EnumerateFileSystemEntries(Path.GetDirectoryName(StartupDesign)).Any())
+                Directory.Delete(Path.GetDirectoryName(StartupDesign));
+        }
+
+        /// <summary>
+        /// Runs a job on the UI thread and answers each modal dialog it opens: a message box with
+        /// answer, any other dialog with its accept button (a file dialog takes the FileName set on
+        /// it beforehand). Returns the texts of the message boxes.
+        /// </summary>
+        public static List<string> RunAnswering(Action job, DialogResult answer = DialogResult.OK)
+        {
+            List<string> messages = new List<string>();
+            Run(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                timer.Interval = 50;
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null)
+                        {
+                            messages.Add((string)text.GetValue(form));
+                            form.DialogResult = answer;
+                        }
+                        else if (form.AcceptButton != null)
+                            form.AcceptButton.PerformClick();
+                    }
+                };
+                timer.Start();
+                try { job(); }
+                finally { timer.Dispose(); }
+            });
+            return messages;
+        }
+
+        /// <summary>
+        /// Types text into a value box the way a user does: the box gets the focus, its text
+        /// changes, and the focus moves on.
+        /// </summary>
+        public static void Edit(Control box, string text)
+        {
+            Run(() =>
+            {
+                box.Select();
+                box.Text = text;
+                main.calculate_Button.Select();
+            });
+        }
+    }
+}
