@@ -257,9 +257,10 @@ namespace LoopFilterTool.Classes
                                         break;
                                     case "KVCO": if (!CheckNumericPrefixValue(data)) fileControlReaderError = true; else values[7] = data;
                                         break;
-                                    // PM, the dividers and the tolerances go through
-                                    // CheckNumericValue, which takes no suffix; the other keys may
-                                    // carry one.
+                                    // PM and the dividers go through CheckNumericValue, which
+                                    // takes no suffix, and the tolerances through
+                                    // CheckSignedNumericIntegerValue, as in their boxes; the other
+                                    // keys may carry one.
                                     case "PM": if (!CheckNumericValue(data)) fileControlReaderError = true; else values[8] = data;
                                         break;
                                     case "LOOPBW": if (!CheckNumericPrefixValue(data)) fileControlReaderError = true; else values[9] = data;
@@ -281,19 +282,19 @@ namespace LoopFilterTool.Classes
                                     case "STOPFREQ": if (!CheckNumericPrefixValue(data)) fileControlReaderError = true; else values[17] = data;
                                         break;
 
-                                    case "CPTOL": if (!CheckNumericValue(data)) fileControlReaderError = true; else values[18] = data;
+                                    case "CPTOL": if (!CheckSignedNumericIntegerValue(data)) fileControlReaderError = true; else values[18] = data;
                                         break;
-                                    case "KVTOL": if (!CheckNumericValue(data)) fileControlReaderError = true; else values[19] = data;
+                                    case "KVTOL": if (!CheckSignedNumericIntegerValue(data)) fileControlReaderError = true; else values[19] = data;
                                         break;
-                                    case "C1TOL": if (!CheckNumericValue(data)) fileControlReaderError = true; else values[20] = data;
+                                    case "C1TOL": if (!CheckSignedNumericIntegerValue(data)) fileControlReaderError = true; else values[20] = data;
                                         break;
-                                    case "C2TOL": if (!CheckNumericValue(data)) fileControlReaderError = true; else values[21] = data;
+                                    case "C2TOL": if (!CheckSignedNumericIntegerValue(data)) fileControlReaderError = true; else values[21] = data;
                                         break;
-                                    case "C3TOL": if (!CheckNumericValue(data)) fileControlReaderError = true; else values[22] = data;
+                                    case "C3TOL": if (!CheckSignedNumericIntegerValue(data)) fileControlReaderError = true; else values[22] = data;
                                         break;
-                                    case "R2TOL": if (!CheckNumericValue(data)) fileControlReaderError = true; else values[23] = data;
+                                    case "R2TOL": if (!CheckSignedNumericIntegerValue(data)) fileControlReaderError = true; else values[23] = data;
                                         break;
-                                    case "R3TOL": if (!CheckNumericValue(data)) fileControlReaderError = true; else values[24] = data;
+                                    case "R3TOL": if (!CheckSignedNumericIntegerValue(data)) fileControlReaderError = true; else values[24] = data;
                                         break;
                                     case "Gamma": if (!CheckNumericPrefixValue(data)) fileControlReaderError = true; else values[25] = data;
                                         break;
@@ -801,20 +802,23 @@ namespace LoopFilterTool.Classes
             double c2_ = 0;
             #endregion
             #region bounding Resistor and Capacitor values
-            // Above the top resistor, c3 is rescaled by r3/4010 so that 4010 · c3 equals the
-            // original r3 · c3; r3 = 8020 with c3 = 100p gives c3 = 200p. The 10-ohm floor works
-            // the same way, and so do the capacitor bounds with the roles swapped.
+            // Above the top resistor, c3 is rescaled by r3/4010 and r3 set to 4010, so that 4010 ·
+            // c3 equals the original r3 · c3; r3 = 8020 with c3 = 100p gives c3 = 200p. The
+            // 10-ohm floor works the same way, and so do the capacitor bounds with the roles
+            // swapped.
             if (r3 > 4010)
             {
                 r1 = 4010;
                 r2_ = 4010;
                 c3 = (c3 / 4010) * r3;
+                r3 = 4010;
             }
             else if (r3 < 10)
             {
                 r1 = 10;
                 r2_ = 10;
                 c3 = (c3 / 10) * r3;
+                r3 = 10;
             }
             else
             {
@@ -827,14 +831,14 @@ namespace LoopFilterTool.Classes
                 c1_ = 5.625e-10;
                 c2_ = 5.625e-10;
                 r3 = (r3 / 5.625e-10) * c3;
-
+                c3 = 5.625e-10;
             }
             else if (c3 < 3.5e-11)
             {
                 c1_ = 3.5e-11;
                 c2_ = 3.5e-11;
                 r3 = (r3 / 3.5e-11) * c3;
-
+                c3 = 3.5e-11;
             }
             else
             {

@@ -268,15 +268,19 @@ namespace LoopFilterTool.Classes
         public System.Windows.Forms.ComboBox FormComboBox;
 
         /// <summary>
-        /// Selects the entry only when the text exactly matches an item, for example "4.7k".
-        /// Otherwise the combo box keeps its old selection, and the cached number can then differ
-        /// from what is shown until the next read re-parses it.
+        /// Selects the entry when the text exactly matches an item, for example "4.7k". Otherwise
+        /// the text is shown as typed, since the box is editable.
         /// </summary>
         public override void SetText(string text)
         {
             if (FormComboBox.Items.Contains(text))
             {
                 FormComboBox.SelectedItem = text;
+            }
+            else
+            {
+                FormComboBox.SelectedIndex = -1;
+                FormComboBox.Text = text;
             }
         }
 
