@@ -76,14 +76,15 @@ namespace LoopFilterTool.Forms
 		internal graphLimitsForm graphLimits;
 
 		/// <summary>
-		/// What leaving a value box does: the check its text must pass, the wrapper call that puts
-		/// back the last good value, whether it is a tolerance, and the name that
-		/// GuiValidateTextBoxes switches on.
+		/// What leaving a value box does: the check its text must pass, the wrapper calls that put
+		/// back the last good value and that read the new one, whether it is a tolerance, and the
+		/// name that GuiValidateTextBoxes switches on.
 		/// </summary>
 		private class BoxRule
 		{
 			public Func<string, bool> Check;
 			public Action Restore;
+			public Func<double> Read;
 			public bool IsTolerance;
 			public string ValidateName;
 		}
@@ -143,24 +144,24 @@ namespace LoopFilterTool.Forms
 		private void Bind(TextBox box, MetricDouble value)
 		{
 			value.FormBox = box;
-			AddRule(box, Methods.CheckNumericPrefixValue, value.CheckValue, false, box.Name);
+			AddRule(box, Methods.CheckNumericPrefixValue, value.CheckValue, () => value.Value, false, box.Name);
 		}
 
 		private void Bind(TextBox box, TextBoxDouble value, Func<string, bool> check, bool isTolerance)
 		{
 			value.FormBox = box;
-			AddRule(box, check, value.CheckValue, isTolerance, box.Name);
+			AddRule(box, check, value.CheckValue, () => value.Value, isTolerance, box.Name);
 		}
 
 		private void Bind(ComboBox box, ComboBoxMetricDouble value, string validateName)
 		{
 			value.FormComboBox = box;
-			AddRule(box, Methods.CheckNumericPrefixValue, value.CheckValue, false, validateName);
+			AddRule(box, Methods.CheckNumericPrefixValue, value.CheckValue, () => value.Value, false, validateName);
 		}
 
-		private void AddRule(Control box, Func<string, bool> check, Action restore, bool isTolerance, string validateName)
+		private void AddRule(Control box, Func<string, bool> check, Action restore, Func<double> read, bool isTolerance, string validateName)
 		{
-			box.Tag = new BoxRule { Check = check, Restore = restore, IsTolerance = isTolerance, ValidateName = validateName };
+			box.Tag = new BoxRule { Check = check, Restore = restore, Read = read, IsTolerance = isTolerance, ValidateName = validateName };
 			box.Enter += new EventHandler(this.valueBox_Enter);
 			box.Leave += new EventHandler(this.valueBox_Leave);
 		}
@@ -217,37 +218,37 @@ namespace LoopFilterTool.Forms
 			this.frequency_GroupBox = new System.Windows.Forms.GroupBox();
 			this.loop_GroupBox = new System.Windows.Forms.GroupBox();
 			this.components_GroupBox = new System.Windows.Forms.GroupBox();
-			this.refFreq_TextBox = new System.Windows.Forms.TextBox();
-			this.r_TextBox = new System.Windows.Forms.TextBox();
-			this.n_TextBox = new System.Windows.Forms.TextBox();
-			this.p_TextBox = new System.Windows.Forms.TextBox();
-			this.m_TextBox = new System.Windows.Forms.TextBox();
-			this.pFDFreq_TextBox = new System.Windows.Forms.TextBox();
-			this.vCOFreq_TextBox = new System.Windows.Forms.TextBox();
-			this.outFreq_TextBox = new System.Windows.Forms.TextBox();
-			this.cPCurrent_ComboBox = new System.Windows.Forms.ComboBox();
-			this.currentCPMargin_TextBox = new System.Windows.Forms.TextBox();
-			this.kVCO_TextBox = new System.Windows.Forms.TextBox();
-			this.kVCOMargin_TextBox = new System.Windows.Forms.TextBox();
-			this.loopBW_TextBox = new System.Windows.Forms.TextBox();
-			this.phaseMargin_TextBox = new System.Windows.Forms.TextBox();
-			this.gamma_TextBox = new System.Windows.Forms.TextBox();
-			this.t3T1_TextBox = new System.Windows.Forms.TextBox();
-			this.thirdOrderPole_TextBox = new System.Windows.Forms.TextBox();
-			this.pFDSpurAtten_TextBox = new System.Windows.Forms.TextBox();
-			this.ao_TextBox = new System.Windows.Forms.TextBox();
-			this.c1_TextBox = new System.Windows.Forms.TextBox();
-			this.c1Tol_TextBox = new System.Windows.Forms.TextBox();
-			this.r2_TextBox = new System.Windows.Forms.TextBox();
-			this.r2Tol_TextBox = new System.Windows.Forms.TextBox();
-			this.c2_TextBox = new System.Windows.Forms.TextBox();
-			this.c2Tol_TextBox = new System.Windows.Forms.TextBox();
-			this.r3_ComboBox = new System.Windows.Forms.ComboBox();
-			this.r3Tol_TextBox = new System.Windows.Forms.TextBox();
-			this.c3_ComboBox = new System.Windows.Forms.ComboBox();
-			this.c3Tol_TextBox = new System.Windows.Forms.TextBox();
-			this.standardValues_CheckBox = new System.Windows.Forms.CheckBox();
-			this.loaded3Curve_CheckBox = new System.Windows.Forms.CheckBox();
+			this.refFreq_TextBox = new System.Windows.Forms.TextBox { Name = "refFreq_TextBox" };
+			this.r_TextBox = new System.Windows.Forms.TextBox { Name = "r_TextBox" };
+			this.n_TextBox = new System.Windows.Forms.TextBox { Name = "n_TextBox" };
+			this.p_TextBox = new System.Windows.Forms.TextBox { Name = "p_TextBox" };
+			this.m_TextBox = new System.Windows.Forms.TextBox { Name = "m_TextBox" };
+			this.pFDFreq_TextBox = new System.Windows.Forms.TextBox { Name = "pFDFreq_TextBox" };
+			this.vCOFreq_TextBox = new System.Windows.Forms.TextBox { Name = "vCOFreq_TextBox" };
+			this.outFreq_TextBox = new System.Windows.Forms.TextBox { Name = "outFreq_TextBox" };
+			this.cPCurrent_ComboBox = new System.Windows.Forms.ComboBox { Name = "cPCurrent_ComboBox" };
+			this.currentCPMargin_TextBox = new System.Windows.Forms.TextBox { Name = "currentCPMargin_TextBox" };
+			this.kVCO_TextBox = new System.Windows.Forms.TextBox { Name = "kVCO_TextBox" };
+			this.kVCOMargin_TextBox = new System.Windows.Forms.TextBox { Name = "kVCOMargin_TextBox" };
+			this.loopBW_TextBox = new System.Windows.Forms.TextBox { Name = "loopBW_TextBox" };
+			this.phaseMargin_TextBox = new System.Windows.Forms.TextBox { Name = "phaseMargin_TextBox" };
+			this.gamma_TextBox = new System.Windows.Forms.TextBox { Name = "gamma_TextBox" };
+			this.t3T1_TextBox = new System.Windows.Forms.TextBox { Name = "t3T1_TextBox" };
+			this.thirdOrderPole_TextBox = new System.Windows.Forms.TextBox { Name = "thirdOrderPole_TextBox" };
+			this.pFDSpurAtten_TextBox = new System.Windows.Forms.TextBox { Name = "pFDSpurAtten_TextBox" };
+			this.ao_TextBox = new System.Windows.Forms.TextBox { Name = "ao_TextBox" };
+			this.c1_TextBox = new System.Windows.Forms.TextBox { Name = "c1_TextBox" };
+			this.c1Tol_TextBox = new System.Windows.Forms.TextBox { Name = "c1Tol_TextBox" };
+			this.r2_TextBox = new System.Windows.Forms.TextBox { Name = "r2_TextBox" };
+			this.r2Tol_TextBox = new System.Windows.Forms.TextBox { Name = "r2Tol_TextBox" };
+			this.c2_TextBox = new System.Windows.Forms.TextBox { Name = "c2_TextBox" };
+			this.c2Tol_TextBox = new System.Windows.Forms.TextBox { Name = "c2Tol_TextBox" };
+			this.r3_ComboBox = new System.Windows.Forms.ComboBox { Name = "r3_ComboBox" };
+			this.r3Tol_TextBox = new System.Windows.Forms.TextBox { Name = "r3Tol_TextBox" };
+			this.c3_ComboBox = new System.Windows.Forms.ComboBox { Name = "c3_ComboBox" };
+			this.c3Tol_TextBox = new System.Windows.Forms.TextBox { Name = "c3Tol_TextBox" };
+			this.standardValues_CheckBox = new System.Windows.Forms.CheckBox { Name = "standardValues_CheckBox" };
+			this.loaded3Curve_CheckBox = new System.Windows.Forms.CheckBox { Name = "loaded3Curve_CheckBox" };
 			this.passive_RadioButton = new System.Windows.Forms.RadioButton();
 			this.active_RadioButton = new System.Windows.Forms.RadioButton();
 			this.schematic_PictureBox = new System.Windows.Forms.PictureBox();
@@ -378,9 +379,9 @@ namespace LoopFilterTool.Forms
 		}
 
 		/// <summary>
-		/// Text that fails the box's check goes back to the last good value. Good text is tidied,
-		/// the values that depend on it are recomputed, and the design is marked modified last,
-		/// because some GuiValidateTextBoxes branches clear that flag.
+		/// Text that fails the box's check goes back to the last good value. Good text is tidied and
+		/// read, the values that depend on it are recomputed, and the design is marked modified
+		/// last, because some GuiValidateTextBoxes branches clear that flag.
 		/// </summary>
 		private void valueBox_Leave(object sender, EventArgs e)
 		{
@@ -394,6 +395,9 @@ namespace LoopFilterTool.Forms
 				return;
 			}
 			box.Text = Methods.AdjustNumericFormat(box.Text, rule.IsTolerance);
+			// Reading the value brings the wrapper's cached number, which TextValue and the
+			// design file give, in step with the typed text.
+			rule.Read();
 			Methods.GuiValidateTextBoxes(rule.ValidateName);
 			LFGlobals.Instance.Variables.guiModified = true;
 			} catch (Exception ex){

@@ -49,10 +49,21 @@ namespace LoopFilterTool.Tests
             invoker = uiControl;
         }
 
+        /// <summary>
+        /// Runs a job on the UI thread; a job that has not ended after a minute (a dialog left
+        /// open, say) fails the test.
+        /// </summary>
         public static void Run(Action job)
         {
+            if (!invoker.InvokeRequired)
+            {
+                job();
+                return;
+            }
             Exception error = null;
-            invoker.Invoke((MethodInvoker)(() => { try { job(); } catch (Exception e) { error = e; } }));
+            IAsyncResult done = invoker.BeginInvoke((MethodInvoker)(() => { try { job(); } catch (Exception e) { error = e; } }));
+            if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(1))) throw new TimeoutException("The UI thread is still busy.");
+            invoker.EndInvoke(done);
             if (error != null) throw new Exception("On the UI thread: " + error.Message, error);
         }
 
@@ -64,29 +75,54 @@ namespace LoopFilterTool.Tests
         }
 
         /// <summary>
-        /// The main window, created and shown once as Program creates it; each call first loads the
-        /// shipped design again and closes the chart windows, so that a test starts from it.
+        /// Starts the program's main window as Program does, with design as the start-up design
+        /// (null: whatever is there already). The window it replaces is closed unmodified.
         /// </summary>
-        public static mainForm Main()
+        public static mainForm Start(string design)
         {
             return Run(() =>
             {
-                if (main == null)
+                if (main != null && !main.IsDisposed)
                 {
-                    PutStartupDesign(ShippedDesign);
-                    main = new mainForm();
-                    main.Show();
-                    RemoveStartupDesign();
+                    LFGlobals.Instance.Variables.guiModified = false;
+                    main.Close();
                 }
+                if (design != null) PutStartupDesign(design);
+                main = new mainForm();
+                main.Show();
+                RemoveStartupDesign();
+                return main;
+            });
+        }
+
+        /// <summary>
+        /// The main window, started once; each call closes the chart windows and loads the shipped
+        /// design again, as File > Open does, so that a test starts from it.
+        /// </summary>
+        public static mainForm Main()
+        {
+            if (main == null) Start(ShippedDesign);
+            return Run(() =>
+            {
                 foreach (chartForm chart in LFGlobals.Instance.Charts.Where(c => c != null && !c.IsDisposed).ToList()) chart.Close();
                 Array.Clear(LFGlobals.Instance.Charts, 0, LFGlobals.Instance.Charts.Length);
                 LFGlobals.Instance.Variables = new Constants();
                 main.passive_RadioButton.Checked = true;
                 main.standardValues_CheckBox.Checked = false;
+                main.exportGraph_MenuItem.Enabled = false;
+                main.graphLimits_MenuItem.Enabled = true;
                 Methods.OpenSpecificFile(ShippedDesign);
                 LFGlobals.Instance.CheckAll();
                 return main;
             });
+        }
+
+        public static string Temp(string name, string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            if (text != null) File.WriteAllText(path, text);
+            else File.Delete(path);
+            return path;
         }
 
         /// <summary>
@@ -107,10 +143,10 @@ namespace LoopFilterTool.Tests
 
         /// <summary>
         /// Runs a job on the UI thread and answers each modal dialog it opens: a message box with
-        /// answer, any other dialog with its accept button (a file dialog takes the FileName set on
-        /// it beforehand). Returns the texts of the message boxes.
+        /// answer, any other dialog with its accept button after onDialog. Returns the texts of the
+        /// message boxes.
         /// </summary>
-        public static List<string> RunAnswering(Action job, DialogResult answer = DialogResult.OK)
+        public static List<string> RunAnswering(Action job, DialogResult answer = DialogResult.OK, Action<Form> onDialog = null)
         {
             List<string> messages = new List<string>();
             Run(() =>
@@ -128,7 +164,10 @@ namespace LoopFilterTool.Tests
                             form.DialogResult = answer;
                         }
                         else if (form.AcceptButton != null)
+                        {
+                            if (onDialog != null) onDialog(form);
                             form.AcceptButton.PerformClick();
+                        }
                     }
                 };
                 timer.Start();
@@ -139,6 +178,15 @@ namespace LoopFilterTool.Tests
         }
 
         /// <summary>
+        /// Types a file name into an open file dialog, as a user does before its Save or Open.
+        /// </summary>
+        public static void TypeFileName(Form dialog, string path)
+        {
+            object owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text = path;
+        }
+
+        /// <summary>
         /// Types text into a value box the way a user does: the box gets the focus, its text
         /// changes, and the focus moves on.
         /// </summary>
@@ -146,9 +194,12 @@ namespace LoopFilterTool.Tests
         {
             Run(() =>
             {
+                Form form = box.FindForm();
+                form.Activate();
+                form.SelectNextControl(box, false, true, true, true);
                 box.Select();
                 box.Text = text;
-                main.calculate_Button.Select();
+                form.SelectNextControl(box, true, true, true, true);
             });
         }
     }
