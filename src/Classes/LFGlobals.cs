@@ -27,10 +27,10 @@ namespace LoopFilterTool.Classes
 
         public Forms.AboutBox AboutBox = new Forms.AboutBox();
         /// <summary>
-        /// Nineteen slots, all null until a chart form is placed in them. Callers must check for
-        /// null before using an entry.
+        /// Twenty slots, one per chart window that Methods.mSChart allows, all null until a chart
+        /// form is placed in them. Callers must check for null before using an entry.
         /// </summary>
-        public Forms.chartForm[] Charts = new chartForm[19];
+        public Forms.chartForm[] Charts = new chartForm[20];
 
         /// <summary>
         /// Only creates the wrappers. None of them has its FormBox or FormComboBox set yet, so

@@ -335,10 +335,11 @@ namespace LoopFilterTool.Classes
                                 if (idx != -1)
                                 {
                                     // Points parse through GetNumericValue, so suffixes such as
-                                    // "10k" work in the graph section too.
-                                    if (CheckNumericPrefixValue(sreadout.Substring(0, (int)idx))) chart_x.Add(GetNumericValue(sreadout.Substring(0, (int)idx)));
+                                    // "10k" work in the graph section too. A point may carry a
+                                    // minus sign, as the dB curves that SaveSpecificFile writes do.
+                                    if (CheckNumericPrefixValue(sreadout.Substring(0, (int)idx).TrimStart('-'))) chart_x.Add(GetNumericValue(sreadout.Substring(0, (int)idx)));
                                     else fileControlReaderError = true;
-                                    if (CheckNumericPrefixValue(sreadout.Substring((int)idx + 1, sreadout.Length - ((int)idx + 1)))) chart_y.Add(GetNumericValue(sreadout.Substring((int)idx + 1, sreadout.Length - ((int)idx + 1))));
+                                    if (CheckNumericPrefixValue(sreadout.Substring((int)idx + 1, sreadout.Length - ((int)idx + 1)).TrimStart('-'))) chart_y.Add(GetNumericValue(sreadout.Substring((int)idx + 1, sreadout.Length - ((int)idx + 1))));
                                     else fileControlReaderError = true;
                                     chart_long = chart_long + 1;
                                 }
@@ -534,11 +535,12 @@ namespace LoopFilterTool.Classes
                 sw.WriteLine("Ao=" + LFGlobals.Instance.AoValue.TextValue);
                 // The graph block is written only for a loaded curve with points. It pairs
                 // thirdGraph_X[i] with thirdGraph_Y[i], so both lists must be the same length.
+                // Points go through decimal too, so that none is written with an exponent.
                 if (LFGlobals.Instance.Loaded3rdCurve && LFGlobals.Instance.Variables.thirdChartLenght > 0)
                 {
                     sw.WriteLine("IMPORT_GRAPH");
-                    for (int i = 0; i < LFGlobals.Instance.Variables.thirdGraph_X.Count; i++) sw.WriteLine(LFGlobals.Instance.Variables.thirdGraph_X[i].ToString() + "," +
-                        LFGlobals.Instance.Variables.thirdGraph_Y[i].ToString());
+                    for (int i = 0; i < LFGlobals.Instance.Variables.thirdGraph_X.Count; i++) sw.WriteLine(decimal.Parse(LFGlobals.Instance.Variables.thirdGraph_X[i].ToString(), System.Globalization.NumberStyles.Any).ToString() + "," +
+                        decimal.Parse(LFGlobals.Instance.Variables.thirdGraph_Y[i].ToString(), System.Globalization.NumberStyles.Any).ToString());
                 }
                 sw.WriteLine("END");
                 LFGlobals.Instance.Variables.guiModified = false;

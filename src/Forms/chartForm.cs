@@ -1621,8 +1621,9 @@ namespace LoopFilterTool.Forms
 
 			int index = -1;
 			// Maps the first legend label to the function number, which is also the series
-			// position and the array column. If the text matches none of the ten names, index
-			// stays -1 and the array access below throws, which is reported through UnHandleError.
+			// position and the array column, and makes it the cursor's curve, as the checked
+			// first radio says. If the text matches none of the ten names, index stays -1 and the
+			// array access below throws, which is reported through UnHandleError.
 			switch (actual_Label1.Text) {
 				case "Filter Transfer":
 					index = 0;
@@ -1655,6 +1656,8 @@ namespace LoopFilterTool.Forms
 					index = 9;
 					break;
 			}
+
+			LFGlobals.Instance.Variables.functionCurveNo = index;
 
 			// A false thisIsTheFirstChart entry means a background was stored earlier for this
 			// function. previosChartStoredInMemory then decides whether it is shown, which sets
@@ -1842,10 +1845,10 @@ namespace LoopFilterTool.Forms
 
 
 			//Add to the Backup graphs
-			for (i = 0; i < 19; i++)
+			for (i = 0; i < 20; i++)
 			{
 				// Every open chart window whose first legend label matches this one gets the
-				// background. There are 19 slots, and empty slots are null.
+				// background. There are 20 slots, and empty slots are null.
 				if (LFGlobals.Instance.Charts[i] != null)
 				{
 					if (actual_Label1.Text == LFGlobals.Instance.Charts[i].actual_Label1.Text)
@@ -2016,6 +2019,11 @@ namespace LoopFilterTool.Forms
 
 		private void print_Button_Click(object sender, EventArgs e)
 		{
+			try {
+			mSChart.Printing.Print(true);
+			} catch (Exception ex){
+                Methods.UnHandleError("print_Button_Click", ex.ToString());
+            }
 		}
 
 		private void ini_Button_Click(object sender, EventArgs e)
@@ -2141,13 +2149,13 @@ namespace LoopFilterTool.Forms
 
 			int counter = 0;
 
-			for (counter = 0; counter < 5; counter++)
+			for (counter = 0; counter < 6; counter++)
 			{
 				if (actualCurve[counter] != "NA")
 					form.curves_ComboBox.Items.Add("(Actual) " + actualCurve[counter]);
 			}
 
-			for (counter = 0; counter < 5; counter++)
+			for (counter = 0; counter < 6; counter++)
 			{
 				if (previousCurve[counter] != "NA")
 					form.curves_ComboBox.Items.Add("(Previous) " + actualCurve[counter]);
@@ -2232,9 +2240,14 @@ namespace LoopFilterTool.Forms
 			}
 			mouseInteraction = true;
 
-			// The text boxes show the value at arrayIndex from the actual arrays.
-			x_TextBox.Text = LFGlobals.Instance.Variables.chartArrayX[arrayIndex, this.chartIndex].ToString();
-			y_TextBox.Text = LFGlobals.Instance.Variables.chartArrayY[arrayIndex, this.chartIndex].ToString();
+			// The text boxes show the value at arrayIndex of the curve the cursor is on.
+			if (actualCurveSelected == true) {
+				x_TextBox.Text = LFGlobals.Instance.Variables.chartArrayX[arrayIndex, this.chartIndex].ToString();
+				y_TextBox.Text = LFGlobals.Instance.Variables.chartArrayY[arrayIndex, this.chartIndex].ToString();
+			} else {
+				x_TextBox.Text = LFGlobals.Instance.Variables.chartArrayX_Prev[arrayIndex, this.chartIndex].ToString();
+				y_TextBox.Text = LFGlobals.Instance.Variables.chartArrayY_Prev[arrayIndex, this.chartIndex].ToString();
+			}
 			} catch (Exception ex){
                 Methods.UnHandleError("mSChart_MouseUp", ex.ToString());
             }
@@ -2259,9 +2272,9 @@ namespace LoopFilterTool.Forms
 		/// Finds the sample the X cursor falls on by a linear scan of the selected curve's X
 		/// column. X is always compared in log10 units. Example: with X samples 10, 100, 1000 and
 		/// position 2.5, the scan stops at row 2 because log10(1000) = 3 &gt; 2.5. The scan starts
-		/// at row 1, so the loop never returns row 0. If the curve is not flagged in
-		/// chartArrayShow, it returns 0 and leaves graphNo unchanged. If the scan runs past the
-		/// last row, the exception is reported and 0 is returned.
+		/// at row 1, so the loop never returns row 0, and stops at chartArrayMaxIndex, the last
+		/// sample, for a position right of it. If the curve is not flagged in chartArrayShow, it
+		/// returns 0 and leaves graphNo unchanged.
 		/// </summary>
 		private int getCursorLatch(double position, ref int graphNo)
 		{
@@ -2273,7 +2286,7 @@ namespace LoopFilterTool.Forms
 					do
 					{
 						ii++;
-					} while (position >= Math.Log10(LFGlobals.Instance.Variables.chartArrayX[ii, LFGlobals.Instance.Variables.functionCurveNo]));
+					} while (ii < LFGlobals.Instance.Variables.chartArrayMaxIndex && position >= Math.Log10(LFGlobals.Instance.Variables.chartArrayX[ii, LFGlobals.Instance.Variables.functionCurveNo]));
 					graphNo = LFGlobals.Instance.Variables.functionCurveNo;
 					return ii;
 				}

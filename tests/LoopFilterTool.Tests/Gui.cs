@@ -187,6 +187,15 @@ namespace LoopFilterTool.Tests
         }
 
         /// <summary>
+        /// A click of the left mouse button at x, y on a control, as the control gets it.
+        /// </summary>
+        public static void Click(Control control, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        /// <summary>
         /// Types text into a value box the way a user does: the box gets the focus, its text
         /// changes, and the focus moves on.
         /// </summary>

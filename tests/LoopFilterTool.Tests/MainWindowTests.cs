@@ -170,6 +170,60 @@ namespace LoopFilterTool.Tests
         }
 
         [Fact]
+        public void SuggestThenCalculate_GivesBackTheAskedLoop()
+        {
+            mainForm main = Gui.Main();
+            Gui.Run(() => main.active_RadioButton.Checked = true);
+            Assert.Empty(Gui.RunAnswering(() => main.suggest_Button.PerformClick()));
+            Gui.Run(() => Assert.Equal("1.7007k", main.r3_ComboBox.Text));
+            Assert.Empty(Gui.RunAnswering(() => main.calculate_Button.PerformClick()));
+            Gui.Run(() =>
+            {
+                Assert.InRange(Number(main.loopBW_TextBox), 9.9e3, 10.1e3);
+                Assert.InRange(Number(main.phaseMargin_TextBox), 49.5, 50.5);
+            });
+        }
+
+        [Fact]
+        public void SuggestPassive_BoundsR3AndC3KeepingTheirProduct()
+        {
+            mainForm main = Gui.Main();
+            Gui.Edit(main.c3_ComboBox, "35p");
+            Gui.Edit(main.r3_ComboBox, "10");
+            Assert.Empty(Gui.RunAnswering(() => main.suggest_Button.PerformClick()));
+            Gui.Run(() =>
+            {
+                Assert.Equal("562.5p", main.c3_ComboBox.Text);
+                Assert.Equal("4.0719k", main.r3_ComboBox.Text);
+            });
+            Assert.Empty(Gui.RunAnswering(() => main.calculate_Button.PerformClick()));
+            Gui.Run(() =>
+            {
+                Assert.InRange(Number(main.loopBW_TextBox), 10.4e3, 10.6e3);
+                Assert.InRange(Number(main.phaseMargin_TextBox), 53.5, 54.5);
+            });
+        }
+
+        [Fact]
+        public void SaveThenOpen_GivesBackNegativeTolerancesAndUnlistedValues()
+        {
+            mainForm main = Gui.Main();
+            string path = Gui.Temp("signed.tps", null);
+            Gui.Edit(main.c1Tol_TextBox, "-5");
+            Gui.Edit(main.r3_ComboBox, "1k");
+            Gui.Edit(main.cPCurrent_ComboBox, "2m");
+            Assert.Empty(Gui.RunAnswering(() => main.saveAs_MenuItem.PerformClick(), onDialog: dialog => Gui.TypeFileName(dialog, path)));
+            Gui.Main();
+            Assert.Empty(Gui.RunAnswering(() => main.open_MenuItem.PerformClick(), onDialog: dialog => Gui.TypeFileName(dialog, path)));
+            Gui.Run(() =>
+            {
+                Assert.Equal("-5", main.c1Tol_TextBox.Text);
+                Assert.Equal("1k", main.r3_ComboBox.Text);
+                Assert.Equal("2m", main.cPCurrent_ComboBox.Text);
+            });
+        }
+
+        [Fact]
         public void ChartButtons_OpenAWindowOfTheGatheredPoints()
         {
             mainForm main = Gui.Main();
