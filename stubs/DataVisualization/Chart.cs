@@ -12,11 +12,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum AxisName { X, Y }
     public enum ChartDashStyle { NotSet, Dash, Solid }
-    public enum GradientStyle { None, TopBottom }
-    public enum ChartColorPalette { None, EarthTones }
-    public enum ChartImageAlignmentStyle { TopLeft, Top }
+    public enum GradientStyle { TopBottom }
+    public enum ChartColorPalette { EarthTones }
+    public enum ChartImageAlignmentStyle { Top }
     public enum SeriesChartType { Line, Spline }
-    public enum TextStyle { Default, Shadow }
+    public enum TextStyle { Shadow }
 
     /// <summary>
     /// A list whose elements can also be found by name; a missing name gives null.
