@@ -1854,6 +1854,14 @@ namespace LoopFilterTool.Forms
 					if (actual_Label1.Text == LFGlobals.Instance.Charts[i].actual_Label1.Text)
 					{
 						LFGlobals.Instance.Charts[i].mSChart.Series[index + 10].Points.Clear();
+						// The phase-noise group's other background series, 14-18, are refilled
+						// and shown with it.
+						if (index == 3) {
+							for (int serie = 14; serie <= 18; serie++) {
+								LFGlobals.Instance.Charts[i].mSChart.Series[serie].Points.Clear();
+								LFGlobals.Instance.Charts[i].mSChart.Series[serie].Enabled = true;
+							}
+						}
 						int k = 0;
 						// The do-while adds at least one point. It copies rows 0 through
 						// chartArrayMaxIndex inclusive.
@@ -1950,7 +1958,7 @@ namespace LoopFilterTool.Forms
 
 
 			// Toggles by the series' current Enabled state, not by the stored flag. The flag is
-			// then set to match, for index 3 together with 4-8.
+			// then set to match, for index 3 together with 4-8 and their series 14-18.
 			if (mSChart.Series[10 + index].Enabled == true)
 			{
 				releaseButton.Text = "Background ON";
@@ -1962,6 +1970,8 @@ namespace LoopFilterTool.Forms
                     LFGlobals.Instance.Variables.previosChartStoredInMemory[6] = false;
                     LFGlobals.Instance.Variables.previosChartStoredInMemory[7] = false;
                     LFGlobals.Instance.Variables.previosChartStoredInMemory[8] = false;
+                    for (int serie = 14; serie <= 18; serie++)
+                        mSChart.Series[serie].Enabled = false;
                 }
 
 
@@ -2005,6 +2015,8 @@ namespace LoopFilterTool.Forms
                     LFGlobals.Instance.Variables.previosChartStoredInMemory[6] = true;
                     LFGlobals.Instance.Variables.previosChartStoredInMemory[7] = true;
                     LFGlobals.Instance.Variables.previosChartStoredInMemory[8] = true;
+                    for (int serie = 14; serie <= 18; serie++)
+                        mSChart.Series[serie].Enabled = true;
                 }
 
 				mSChart.Series[10 + index].Enabled = true;

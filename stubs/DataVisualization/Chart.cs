@@ -19,10 +19,24 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public enum TextStyle { Shadow }
 
     /// <summary>
-    /// A list whose elements can also be found by name; a missing name gives null.
+    /// A list whose elements can also be found by name; a missing name gives null. An element
+    /// added to it belongs to the collection's chart.
     /// </summary>
     public class NamedElementCollection<T> : List<T> where T : NamedElement
     {
+        private readonly Chart chart;
+
+        internal NamedElementCollection(Chart chart)
+        {
+            this.chart = chart;
+        }
+
+        public new void Add(T element)
+        {
+            element.Chart = chart;
+            base.Add(element);
+        }
+
         public T this[string name]
         {
             get { return Find(element => element.Name == name); }
@@ -32,6 +46,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class NamedElement
     {
         public string Name { get; set; }
+        internal Chart Chart { get; set; }
     }
 
     public class Title : NamedElement
@@ -142,7 +157,20 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class Series : NamedElement
     {
         public DataPointCollection Points { get; } = new DataPointCollection();
-        public bool Enabled { get; set; } = true;
+        private bool enabled = true;
+
+        /// <summary>
+        /// Showing or hiding the series repaints its chart.
+        /// </summary>
+        public bool Enabled
+        {
+            get { return enabled; }
+            set
+            {
+                enabled = value;
+                if (Chart != null) Chart.Invalidate();
+            }
+        }
         public Color Color { get; set; }
         public int BorderWidth { get; set; } = 1;
         public ChartDashStyle BorderDashStyle { get; set; }
@@ -203,13 +231,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Chart()
         {
             Printing = new PrintingManager(this);
+            ChartAreas = new NamedElementCollection<ChartArea>(this);
+            Series = new NamedElementCollection<Series>(this);
+            Titles = new NamedElementCollection<Title>(this);
             DoubleBuffered = true;
             ResizeRedraw = true;
         }
 
-        public NamedElementCollection<ChartArea> ChartAreas { get; } = new NamedElementCollection<ChartArea>();
-        public NamedElementCollection<Series> Series { get; } = new NamedElementCollection<Series>();
-        public NamedElementCollection<Title> Titles { get; } = new NamedElementCollection<Title>();
+        public NamedElementCollection<ChartArea> ChartAreas { get; private set; }
+        public NamedElementCollection<Series> Series { get; private set; }
+        public NamedElementCollection<Title> Titles { get; private set; }
         public PrintingManager Printing { get; private set; }
         public GradientStyle BackGradientStyle { get; set; }
         public Color BackImageTransparentColor { get; set; }

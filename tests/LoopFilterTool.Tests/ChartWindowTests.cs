@@ -119,6 +119,24 @@ namespace LoopFilterTool.Tests
         }
 
         [Fact]
+        public void CurveToBackground_InAPhaseNoiseWindowStoresAndTogglesAllSixCurves()
+        {
+            chartForm chart = OpenChart(Gui.Main().phaseNoise_Button);
+            Assert.Empty(Gui.RunAnswering(() => chart.saveButton.PerformClick()));
+            Assert.Empty(Gui.RunAnswering(() => chart.saveButton.PerformClick()));
+            Gui.Run(() =>
+            {
+                long count = LFGlobals.Instance.Variables.chartArrayMaxIndex + 1;
+                for (int serie = 13; serie <= 18; serie++)
+                    Assert.Equal(count, chart.mSChart.Series[serie].Points.Count);
+                chart.releaseButton.PerformClick();
+                Assert.All(Enumerable.Range(13, 6), serie => Assert.False(chart.mSChart.Series[serie].Enabled));
+                chart.saveButton.PerformClick();
+                Assert.All(Enumerable.Range(13, 6), serie => Assert.True(chart.mSChart.Series[serie].Enabled));
+            });
+        }
+
+        [Fact]
         public void Cursor_OnABackgroundCurveShowsThatCurvesValues()
         {
             mainForm main = Gui.Main();
