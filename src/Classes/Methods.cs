@@ -1626,7 +1626,7 @@ namespace LoopFilterTool.Classes
             try
             {
                 // Charge Pump Current Tolerance
-                double c1Lower = LFGlobals.Instance.CPCurrent.Value + (LFGlobals.Instance.CPCurrent.Value * LFGlobals.Instance.CPCurrentTolerance.Value / 100);
+                double c1Lower = LFGlobals.Instance.CPCurrent.Value * (1 + LFGlobals.Instance.CPCurrentTolerance.Value / 100);
                 if (c1Lower <= 0)
                 {
                     MessageBox.Show("CP Current is not valid:" + "\r\n[" + LFGlobals.Instance.CPCurrent.Value + " + (" + LFGlobals.Instance.CPCurrent.Value + " * " + LFGlobals.Instance.CPCurrentTolerance.Value + " / 100 )] = " + c1Lower.ToString() + " <= 0" + "\r\n" , "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1634,7 +1634,7 @@ namespace LoopFilterTool.Classes
                 }
 
                 // KVCOMargin Tolerance
-                double c1Higher = LFGlobals.Instance.Kvco.Value + (LFGlobals.Instance.Kvco.Value * LFGlobals.Instance.KvcoTolerance.Value / 100);
+                double c1Higher = LFGlobals.Instance.Kvco.Value * (1 + LFGlobals.Instance.KvcoTolerance.Value / 100);
                 if (c1Higher <= 0)
                 {
                     MessageBox.Show("KVCO (Hz / V) is not valid:" + "\r\n[" + LFGlobals.Instance.Kvco.TextValue + " + (" + LFGlobals.Instance.Kvco.TextValue + " * " + LFGlobals.Instance.KvcoTolerance.Value + " / 100 )] = " + c1Higher.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1643,11 +1643,11 @@ namespace LoopFilterTool.Classes
                 
                 if (RCs)
                 {
-                    double rc1Lower = LFGlobals.Instance.C1Value.Value + (LFGlobals.Instance.C1Value.Value * LFGlobals.Instance.C1Tolerance.Value / 100);
-                    double rc2Lower = LFGlobals.Instance.R2Value.Value + (LFGlobals.Instance.R2Value.Value * LFGlobals.Instance.R2Tolerance.Value / 100);
-                    double rc2Higher = LFGlobals.Instance.C2Value.Value + (LFGlobals.Instance.C2Value.Value * LFGlobals.Instance.C2Tolerance.Value / 100);
-                    double rc3Lower = LFGlobals.Instance.R3Value.Value + (LFGlobals.Instance.R3Value.Value * LFGlobals.Instance.R3Tolerance.Value / 100);
-                    double rc3Higher = LFGlobals.Instance.C3Value.Value + (LFGlobals.Instance.C3Value.Value * LFGlobals.Instance.C3Tolerance.Value / 100);
+                    double rc1Lower = LFGlobals.Instance.C1Value.Value * (1 + LFGlobals.Instance.C1Tolerance.Value / 100);
+                    double rc2Lower = LFGlobals.Instance.R2Value.Value * (1 + LFGlobals.Instance.R2Tolerance.Value / 100);
+                    double rc2Higher = LFGlobals.Instance.C2Value.Value * (1 + LFGlobals.Instance.C2Tolerance.Value / 100);
+                    double rc3Lower = LFGlobals.Instance.R3Value.Value * (1 + LFGlobals.Instance.R3Tolerance.Value / 100);
+                    double rc3Higher = LFGlobals.Instance.C3Value.Value * (1 + LFGlobals.Instance.C3Tolerance.Value / 100);
 
                     if (rc1Lower <= 0)
                     {

@@ -138,7 +138,7 @@ namespace LoopFilterTool.Tests
         public void Calculate_RefusesAPartThatItsToleranceTakesToZero()
         {
             mainForm main = Gui.Main();
-            Gui.Edit(main.c1_TextBox, "1n");
+            Gui.Run(() => Assert.Equal(6.46272824469133e-9, LFGlobals.Instance.C1Value.Value));
             Gui.Edit(main.c1Tol_TextBox, "-100");
             var messages = Gui.RunAnswering(() => main.calculate_Button.PerformClick());
             Assert.Single(messages);
