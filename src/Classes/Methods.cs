@@ -221,7 +221,6 @@ namespace LoopFilterTool.Classes
 
                 FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 StreamReader sr = new StreamReader(stream, true);
-                LFGlobals.Instance.Variables.fullFileName = fileName;// now that we are opening a file save its name in a global variable
                 if (fileName != "")
                 {
                     do
@@ -360,13 +359,14 @@ namespace LoopFilterTool.Classes
                 {
                     // The GUI is updated only on a clean read. The modified flag is cleared after
                     // the transfer, so the loaded values start out as the unmodified state.
+                    LFGlobals.Instance.Variables.fullFileName = fileName;// now that the file has been read without error save its name in a global variable
                     TransferFileIntoGUI(values, chart_x, chart_y, chart_long);//This function moves the values that hoolds the file data into the Gui
                     LFGlobals.Instance.Loaded3rdCurve = read_3rd_data;
                     LFGlobals.Instance.Variables.guiModified = false;
                     GuiModifiedUpdate(LFGlobals.Instance.Variables.guiModified);
                 }
 
-                return fileControlReaderError;            
+                return !fileControlReaderError;            
             }
             catch (Exception ex) { UnHandleError("OpenSpecificFile", ex.ToString()); return false; }
         }

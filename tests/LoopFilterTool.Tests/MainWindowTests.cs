@@ -278,10 +278,19 @@ namespace LoopFilterTool.Tests
         public void Open_AFileWithAnUnknownKeyChangesNothing()
         {
             mainForm main = Gui.Main();
+            string good = Gui.Temp("good.tps", File.ReadAllText(Gui.ShippedDesign));
+            Assert.Empty(Gui.RunAnswering(() => main.open_MenuItem.PerformClick(), onDialog: dialog => Gui.TypeFileName(dialog, good)));
+            Gui.Run(() => Assert.Equal(good, main.saveFileDialog.FileName));
             string path = Gui.Temp("unknown.tps", File.ReadAllText(Gui.ShippedDesign).Replace("KVCO=20M", "KVCO=30M").Replace("END", "BOGUS=1\nEND"));
             var messages = Gui.RunAnswering(() => main.open_MenuItem.PerformClick(), onDialog: dialog => Gui.TypeFileName(dialog, path));
             Assert.Equal(new[] { "File error (BOGUS=1)" }, messages);
             Gui.Run(() => Assert.Equal("20M", main.kVCO_TextBox.Text));
+
+            // File > Save goes on writing the design that was open before.
+            Gui.Edit(main.c1_TextBox, "1n");
+            Assert.Empty(Gui.RunAnswering(() => main.save_MenuItem.PerformClick()));
+            Assert.Contains("C1=0.000000001", File.ReadAllLines(good));
+            Assert.Contains("BOGUS=1", File.ReadAllLines(path));
         }
 
         [Fact]
