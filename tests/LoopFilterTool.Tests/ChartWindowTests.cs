@@ -159,9 +159,22 @@ namespace LoopFilterTool.Tests
         public void Print_ReachesThePrintingSystem()
         {
             chartForm chart = OpenChart(Gui.Main().closedLoop_Button);
-            var messages = Gui.RunAnswering(() => chart.print_Button.PerformClick());
-            Assert.Single(messages);
-            Assert.StartsWith("print_Button_Click()", messages[0]);
+            bool printers = System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0;
+            Form printDialog = null;
+            // Where no printer is installed, OK in the print dialog reports the error; where one
+            // is, the print dialog is answered with Cancel.
+            var messages = Gui.RunAnswering(() => chart.print_Button.PerformClick(), onDialog: form =>
+            {
+                printDialog = form;
+                if (printers) form.AcceptButton = form.CancelButton;
+            });
+            Assert.NotNull(printDialog);
+            if (printers) Assert.Empty(messages);
+            else
+            {
+                Assert.Single(messages);
+                Assert.StartsWith("print_Button_Click()", messages[0]);
+            }
         }
 
         [Fact]
