@@ -138,7 +138,7 @@ namespace LoopFilterTool.Classes
         }
         public static double Arg(Complex c)
         {
-            return Math.Atan(c.img / c.real) - Math.PI * Math.Sign(( c.img / c.real));
+            return Math.Atan2(c.img, c.real);
         }
         public static double AngleDegrees(Complex c)
         {

@@ -94,6 +94,8 @@ namespace LoopFilterTool.Classes
                             return inputdouble.ToString("0." + maxPrecision) + multiplier[i];
                         }
                     }
+                    // Below 1f the value is now in f units.
+                    if (inputdouble != 0) return inputdouble.ToString("0." + maxPrecision) + multiplier[4];
                 }
                 if (Math.Abs(inputdouble) > 999)
 
@@ -205,6 +207,7 @@ namespace LoopFilterTool.Classes
         /// </summary>
         public static bool OpenSpecificFile(string fileName)//uses the .net stream reader to read the file for loop filter data
         {
+            StreamReader sr = null;
             try
             {
                 bool fileControlReaderError = false;
@@ -220,13 +223,14 @@ namespace LoopFilterTool.Classes
                 bool read_3rd_data = false;
 
                 FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                StreamReader sr = new StreamReader(stream, true);
+                sr = new StreamReader(stream, true);
                 if (fileName != "")
                 {
                     do
                     {
                         // The END line is required. Without it ReadLine returns null at end of
-                        // file and the next IndexOf throws, which ends in the catch below.
+                        // file and the next IndexOf throws, which ends in the catch below, where
+                        // the file is closed.
                         sreadout = sr.ReadLine();
                         if (!read_3rd_data)
                         {
@@ -368,7 +372,7 @@ namespace LoopFilterTool.Classes
 
                 return !fileControlReaderError;            
             }
-            catch (Exception ex) { UnHandleError("OpenSpecificFile", ex.ToString()); return false; }
+            catch (Exception ex) { if (sr != null) sr.Close(); UnHandleError("OpenSpecificFile", ex.ToString()); return false; }
         }
         /// <summary>
         /// Copies the 28 text slots into the GUI fields in the order OpenSpecificFile fills them.
@@ -491,6 +495,7 @@ namespace LoopFilterTool.Classes
         /// </summary>
         public static bool SaveSpecificFile(string fileName)
         {//uses the .net file stream reader to save the file for loop filter data
+            StreamWriter sw = null;
             try
             {
                 // CreateNew below throws on an existing file, hence the delete first.
@@ -498,12 +503,13 @@ namespace LoopFilterTool.Classes
 
                 UTF8Encoding encoding = new UTF8Encoding(false);
                 FileStream stream = new FileStream(fileName, FileMode.CreateNew, FileAccess.Write);
-                StreamWriter sw = new StreamWriter(stream, encoding);
+                sw = new StreamWriter(stream, encoding);
                 sw.WriteLine(Constants.mainTitle + "Ver. " + Constants.version);
                 // Round-tripping through decimal turns exponent text into plain digits, so a C1 of
                 // 1E-09 is written as "C1=0.000000001". The reader accepts only digits, one point
                 // and an optional suffix. A value beyond decimal's range throws OverflowException,
-                // which ends in the catch and returns false.
+                // which ends in the catch: it closes and removes the half-written file and
+                // returns false.
                 sw.WriteLine("C1=" + (decimal.Parse(LFGlobals.Instance.C1Value.Value.ToString(), System.Globalization.NumberStyles.Any)).ToString());
                 sw.WriteLine("C2=" + (decimal.Parse(LFGlobals.Instance.C2Value.Value.ToString(), System.Globalization.NumberStyles.Any)).ToString());
                 sw.WriteLine("R2=" + (decimal.Parse(LFGlobals.Instance.R2Value.Value.ToString(), System.Globalization.NumberStyles.Any)).ToString());
@@ -550,7 +556,7 @@ namespace LoopFilterTool.Classes
 
                 return true;
             }
-            catch (Exception ex) { UnHandleError("SaveSpecificFile", ex.ToString()); return false; }
+            catch (Exception ex) { if (sw != null) { sw.Close(); File.Delete(fileName); } UnHandleError("SaveSpecificFile", ex.ToString()); return false; }
         }
 
         /// <summary>
@@ -940,9 +946,9 @@ namespace LoopFilterTool.Classes
                 phaseMarginCenter = phaseMarginCenter * 180 / Math.PI - phaseMargin;
                 double phaseMarginBottom = Math.Atan(gamma / (wc * bottom * (1 + t31))) - Math.Atan(wc * bottom) - Math.Atan(wc * bottom * t31);
                 phaseMarginBottom = phaseMarginBottom * 180 / Math.PI - phaseMargin;
-                // The break below is the only way out of this loop. It needs the centre within
-                // 1e-10 degrees of the target.
-                if (Math.Abs(phaseMarginCenter) <= 0.0000000001)//acceptabloe error rate
+                // The loop ends with the centre within 1e-10 degrees of the target or, where the
+                // range holds no such point, once the centre equals an end.
+                if (Math.Abs(phaseMarginCenter) <= 0.0000000001 || center == bottom || center == top)//acceptabloe error rate
                 {
                     break;
                 }
@@ -1085,7 +1091,7 @@ namespace LoopFilterTool.Classes
 
         /// <summary>
         /// Rounds a resistor to a table value. The loops need smallerValues_R with at least 96
-        /// ascending entries, standardValues_R with at least 95 and biggerValues_R with at least 8.
+        /// ascending entries, standardValues_R with at least 96 and biggerValues_R with at least 8.
         /// Ties go to the lower value. A NaN input fails every comparison and returns 0, and the
         /// suggestion routines store that 0 as the component value.
         /// </summary>
@@ -1114,9 +1120,9 @@ namespace LoopFilterTool.Classes
                         }
                     }
                 }
-                // Values in (10, 1e6] that the first table did not match are scaled below 100 and
-                // looked up in standardValues_R, then scaled back. 4720 becomes 47.2 with pwrTen =
-                // 2, and the nearest entry is multiplied by 100.
+                // Values in (10, 1e6] that the first table did not match are scaled to at most 100
+                // and looked up in standardValues_R, then scaled back. 4720 becomes 47.2 with
+                // pwrTen = 2, and the nearest entry is multiplied by 100.
                 if (resistorValue <= 1000000 && resistorValue > 10)
                 {
                     if (resistorValue > 100)
@@ -1125,10 +1131,10 @@ namespace LoopFilterTool.Classes
                         {
                             resistorValue = resistorValue / 10;
                             pwrTen++;
-                        } while (resistorValue > 99);
+                        } while (resistorValue > 100);
                     }
                     if (resistorValue > 97.6) resistorValue = 97.6;
-                    for (int i = 0; i < 94; i++)
+                    for (int i = 0; i < 95; i++)
                     {
                         if (resistorValue > GetNumericValue(Constants.standardValues_R[i]) && resistorValue <= GetNumericValue(Constants.standardValues_R[i + 1]))
                         {
@@ -1145,8 +1151,9 @@ namespace LoopFilterTool.Classes
                 }
                 if (resistorValue > 1000000)
                 {
-                    if (resistorValue <= 105000) return 1000000;
-                    for (int i = 0; i < 6; i++)
+                    if (resistorValue <= 1050000) return 1000000;
+                    if (resistorValue <= GetNumericValue(Constants.biggerValues_R[0])) return GetNumericValue(Constants.biggerValues_R[0]);
+                    for (int i = 0; i < 7; i++)
                     {
                         if (resistorValue > GetNumericValue(Constants.biggerValues_R[i]) && resistorValue <= GetNumericValue(Constants.biggerValues_R[i + 1]))
                         {
@@ -1179,7 +1186,7 @@ namespace LoopFilterTool.Classes
                 {
                     return GetNumericValue(Constants.standardValues_C[0]);
                 }
-                for (int i = 0; i < 131; i++)
+                for (int i = 0; i < 132; i++)
                 {
                     if (capacitorValue > GetNumericValue(Constants.standardValues_C[i]) && capacitorValue <= GetNumericValue(Constants.standardValues_C[i + 1]))
                     {
@@ -1796,7 +1803,7 @@ namespace LoopFilterTool.Classes
                         }
                         index++;
                     }
-                    LFGlobals.Instance.Variables.chartArrayMaxIndex = index - 2;//the max index that the Charts will recognize
+                    LFGlobals.Instance.Variables.chartArrayMaxIndex = index - 1;//the max index that the Charts will recognize
                     return true;
                 } return false;
             }

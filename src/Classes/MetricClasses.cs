@@ -114,8 +114,8 @@ namespace LoopFilterTool.Classes
 
         /// <summary>
         /// Formats a number with at most four decimals and an SI prefix. For example, 0.0047 gives
-        /// "4.7m" and 4700 gives "4.7k". Zero, and magnitudes below 1e-15, are printed without a
-        /// prefix.
+        /// "4.7m" and 4700 gives "4.7k". Zero is printed without a prefix, and magnitudes below
+        /// 1e-15 in f.
         /// </summary>
         public static string GetStringValue(double inputdouble)
         {
@@ -138,6 +138,8 @@ namespace LoopFilterTool.Classes
                             return inputdouble.ToString("0." + test) + prefixMinus[i];
                         }
                     }
+                    // Below 1f the value is now in f units.
+                    if (inputdouble != 0) return inputdouble.ToString("0." + test) + prefixMinus[4];
                 }
 
                 // Divides by 1000 until the magnitude is under 999. For example, 999.5 becomes

@@ -33,9 +33,12 @@ namespace LoopFilterTool.Classes {
         }
 
         private void CheckActualValue() {
-            // Double.Parse throws on empty or non-numeric text, so reading Value fails while the
-            // box holds an invalid entry.
-            double actual = Double.Parse(FormBox.Text);
+            // Empty or non-numeric text keeps the last valid value, which goes back into the box.
+            double actual;
+            if (!Double.TryParse(FormBox.Text, out actual)) {
+                CheckValue();
+                return;
+            }
             if (_Value != actual) {
                 _Value = actual;
             }

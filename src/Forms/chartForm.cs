@@ -2170,7 +2170,7 @@ namespace LoopFilterTool.Forms
 			for (counter = 0; counter < 6; counter++)
 			{
 				if (previousCurve[counter] != "NA")
-					form.curves_ComboBox.Items.Add("(Previous) " + actualCurve[counter]);
+					form.curves_ComboBox.Items.Add("(Previous) " + previousCurve[counter]);
 			}
 
 
@@ -2282,7 +2282,7 @@ namespace LoopFilterTool.Forms
         }
 		/// <summary>
 		/// Finds the sample the X cursor falls on by a linear scan of the selected curve's X
-		/// column. X is always compared in log10 units. Example: with X samples 10, 100, 1000 and
+		/// column. On a log axis X is compared in log10 units. Example: with X samples 10, 100, 1000 and
 		/// position 2.5, the scan stops at row 2 because log10(1000) = 3 &gt; 2.5. The scan starts
 		/// at row 1, so the loop never returns row 0, and stops at chartArrayMaxIndex, the last
 		/// sample, for a position right of it. If the curve is not flagged in chartArrayShow, it
@@ -2298,7 +2298,7 @@ namespace LoopFilterTool.Forms
 					do
 					{
 						ii++;
-					} while (ii < LFGlobals.Instance.Variables.chartArrayMaxIndex && position >= Math.Log10(LFGlobals.Instance.Variables.chartArrayX[ii, LFGlobals.Instance.Variables.functionCurveNo]));
+					} while (ii < LFGlobals.Instance.Variables.chartArrayMaxIndex && position >= (this.ScaleTypeX == "log" ? Math.Log10(LFGlobals.Instance.Variables.chartArrayX[ii, LFGlobals.Instance.Variables.functionCurveNo]) : LFGlobals.Instance.Variables.chartArrayX[ii, LFGlobals.Instance.Variables.functionCurveNo]));
 					graphNo = LFGlobals.Instance.Variables.functionCurveNo;
 					return ii;
 				}

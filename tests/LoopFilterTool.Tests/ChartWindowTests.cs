@@ -62,7 +62,7 @@ namespace LoopFilterTool.Tests
             Gui.Run(() =>
             {
                 Constants variables = LFGlobals.Instance.Variables;
-                Assert.True(position > Math.Log10(variables.chartArrayX[variables.chartArrayMaxIndex + 1, 1]));
+                Assert.True(position > Math.Log10(variables.chartArrayX[variables.chartArrayMaxIndex, 1]));
                 Assert.Empty(messages);
                 Assert.Equal(variables.chartArrayMaxIndex, chart.arrayIndex);
                 Assert.Equal(variables.chartArrayX[variables.chartArrayMaxIndex, 1].ToString(), chart.x_TextBox.Text);

@@ -166,7 +166,12 @@ namespace LoopFilterTool.Tests
                 Assert.Equal("68n", main.c1_TextBox.Text);
                 Assert.Equal("174", main.r2_TextBox.Text);
                 Assert.Equal("470n", main.c2_TextBox.Text);
+                main.passive_RadioButton.Checked = true;
             });
+            // A 90 degree margin with a small gamma has no root in the search range.
+            Gui.Edit(main.phaseMargin_TextBox, "90");
+            Gui.Edit(main.gamma_TextBox, "0.1");
+            Gui.RunAnswering(() => main.suggest_Button.PerformClick());
         }
 
         [Fact]
@@ -262,7 +267,10 @@ namespace LoopFilterTool.Tests
             mainForm main = Gui.Main();
             string path = Gui.Temp("saved.tps", null);
             Gui.Edit(main.kVCO_TextBox, "30M");
+            // An emptied box that the focus has not left yet keeps its last good value.
+            Gui.Run(() => main.r_TextBox.Text = "");
             Assert.Empty(Gui.RunAnswering(() => main.saveAs_MenuItem.PerformClick(), onDialog: dialog => Gui.TypeFileName(dialog, path)));
+            Gui.Run(() => Assert.Equal("10", main.r_TextBox.Text));
             Gui.Edit(main.kVCO_TextBox, "40M");
             Gui.Edit(main.c1_TextBox, "1n");
             Assert.Empty(Gui.RunAnswering(() => main.open_MenuItem.PerformClick(), onDialog: dialog => Gui.TypeFileName(dialog, path)));

@@ -128,6 +128,8 @@ namespace LoopFilterTool.Tests
             Near(4.7e-9, Methods.adjustCapacitorToStandardValue(4.8e-9));
             Near(1e-12, Methods.adjustCapacitorToStandardValue(0.5e-12));
             Near(0.01, Methods.adjustCapacitorToStandardValue(0.02));
+            Near(976, Methods.adjustResistorToStandardValue(995));
+            Near(1100000, Methods.adjustResistorToStandardValue(1080000));
         }
 
         [Fact]
@@ -156,6 +158,7 @@ namespace LoopFilterTool.Tests
             Assert.True(a * 2 == new Complex(2, 4));
             Assert.True(a != b);
             Assert.Equal(5, Complex.Abs(b));
+            Assert.Equal(System.Math.PI / 4, Complex.Arg(new Complex(1, 1)), 12);
         }
 
         [Fact]
