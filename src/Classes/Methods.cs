@@ -1152,7 +1152,7 @@ namespace LoopFilterTool.Classes
                 if (resistorValue > 1000000)
                 {
                     if (resistorValue <= 1050000) return 1000000;
-                    if (resistorValue <= GetNumericValue(Constants.biggerValues_R[0])) return GetNumericValue(Constants.biggerValues_R[0]);
+                    if (resistorValue <= 1100000) return 1100000;
                     for (int i = 0; i < 7; i++)
                     {
                         if (resistorValue > GetNumericValue(Constants.biggerValues_R[i]) && resistorValue <= GetNumericValue(Constants.biggerValues_R[i + 1]))

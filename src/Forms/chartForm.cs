@@ -2282,10 +2282,10 @@ namespace LoopFilterTool.Forms
         }
 		/// <summary>
 		/// Finds the sample the X cursor falls on by a linear scan of the selected curve's X
-		/// column. On a log axis X is compared in log10 units. Example: with X samples 10, 100, 1000 and
-		/// position 2.5, the scan stops at row 2 because log10(1000) = 3 &gt; 2.5. The scan starts
-		/// at row 1, so the loop never returns row 0, and stops at chartArrayMaxIndex, the last
-		/// sample, for a position right of it. If the curve is not flagged in chartArrayShow, it
+		/// column. On a log axis X is compared in log10 units. Example: with X samples 10, 100,
+		/// 1000 and position 2.5, the scan stops at row 2 because log10(1000) = 3 &gt; 2.5. The
+		/// scan starts at row 1, so the loop never returns row 0, and stops at chartArrayMaxIndex,
+		/// the last sample, for a position right of it. If the curve is not flagged in chartArrayShow, it
 		/// returns 0 and leaves graphNo unchanged.
 		/// </summary>
 		private int getCursorLatch(double position, ref int graphNo)
