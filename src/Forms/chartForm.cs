@@ -2285,8 +2285,8 @@ namespace LoopFilterTool.Forms
 		/// column. On a log axis X is compared in log10 units. Example: with X samples 10, 100,
 		/// 1000 and position 2.5, the scan stops at row 2 because log10(1000) = 3 &gt; 2.5. The
 		/// scan starts at row 1, so the loop never returns row 0, and stops at chartArrayMaxIndex,
-		/// the last sample, for a position right of it. If the curve is not flagged in chartArrayShow, it
-		/// returns 0 and leaves graphNo unchanged.
+		/// the last sample, for a position right of it. If the curve is not flagged in
+		/// chartArrayShow, it returns 0 and leaves graphNo unchanged.
 		/// </summary>
 		private int getCursorLatch(double position, ref int graphNo)
 		{
