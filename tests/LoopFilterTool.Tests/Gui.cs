@@ -27,7 +27,7 @@ namespace LoopFilterTool.Tests
         /// the tests is the test host in the SDK's folder.
         /// </summary>
         public static readonly string StartupDesign = Path.Combine(Application.StartupPath, "Resources", "ini_.tps");
-        public static readonly string ShippedDesign = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "ini_.tps");
+        public static readonly string ShippedDesign = Path.Combine(Path.GetDirectoryName(typeof(Gui).Assembly.Location), "Resources", "ini_.tps");
 
         static Gui()
         {
