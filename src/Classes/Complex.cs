@@ -149,9 +149,12 @@ namespace LoopFilterTool.Classes
                 return 180.0;
             else if (c.img == 0 && c.real >= 0)
                 return 0;
-            // Atan gives -90 to 90 degrees, or ±90 when real is 0. The loop lifts negative results
-            // by 360, so -30 becomes 330.
+            // Atan gives -90 to 90 degrees, or ±90 when real is 0. A negative real part adds 180
+            // for the second and third quadrants. The loop lifts negative results by 360, so -30
+            // becomes 330.
             double deg = Math.Atan(c.img / c.real) * 180.0 / Math.PI;
+            if (c.real < 0)
+                deg += 180;
             while (deg < 0 || deg > 360)
             {
                 if (deg < 0)

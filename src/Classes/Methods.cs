@@ -652,7 +652,8 @@ namespace LoopFilterTool.Classes
                         // sX holds jω in rad/s, so dividing its imaginary part by 2π gives hertz;
                         // an imaginary part of 62 832 gives 10 000 Hz.
                         dOmega = sX.img / (2 * Math.PI);
-                        dPhaseMargin = Complex.AngleDegrees(G);
+                        // The phase margin is the gain's angle less 180: 230 degrees gives 50.
+                        dPhaseMargin = Complex.AngleDegrees(G) - 180;
                         rootFound = true;
                     }
                 }

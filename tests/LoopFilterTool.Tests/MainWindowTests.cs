@@ -132,6 +132,11 @@ namespace LoopFilterTool.Tests
             });
             Assert.Empty(Gui.RunAnswering(() => main.calculate_Button.PerformClick()));
             Gui.Run(() => Assert.InRange(Number(main.loopBW_TextBox), 10.5e3, 10.6e3));
+            // A C2 this small puts the zero above the crossing: the loop's phase is past -180.
+            Gui.Run(() => main.active_RadioButton.Checked = false);
+            Gui.Edit(main.c2_TextBox, "10n");
+            Assert.Empty(Gui.RunAnswering(() => main.calculate_Button.PerformClick()));
+            Gui.Run(() => Assert.InRange(Number(main.phaseMargin_TextBox), -2.5, -1.5));
         }
 
         [Fact]

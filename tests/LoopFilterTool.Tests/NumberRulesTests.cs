@@ -162,14 +162,13 @@ namespace LoopFilterTool.Tests
         }
 
         [Fact]
-        public void AngleDegrees_GivesThePhaseMarginOfALoopGain()
+        public void AngleDegrees_GivesTheAngleInItsQuadrant()
         {
             Assert.Equal(180, Complex.AngleDegrees(new Complex(-1, 0)));
             Assert.Equal(0, Complex.AngleDegrees(new Complex(0, 0)));
             Assert.Equal(315, Complex.AngleDegrees(new Complex(1, -1)), 9);
-            // A gain at -130 degrees, where the loop crosses 0 dB, has a phase margin of 50.
-            double phase = -130 * System.Math.PI / 180;
-            Assert.Equal(50, Complex.AngleDegrees(new Complex(System.Math.Cos(phase), System.Math.Sin(phase))), 9);
+            Assert.Equal(135, Complex.AngleDegrees(new Complex(-1, 1)), 9);
+            Assert.Equal(225, Complex.AngleDegrees(new Complex(-1, -1)), 9);
         }
     }
 }
