@@ -570,37 +570,37 @@ namespace LoopFilterTool.Classes
         {
             try
             {
-                // Component tolerances are checked too (RCs = true), since every part enters T1 to
-                // T3 below.
+                // Component tolerances are checked too (RCs = true), since every part enters A0 to
+                // A2 below.
                 if (!ValidateTolerances(true)) return false;
-                double c1Lower = LFGlobals.Instance.C1Value.Value + (LFGlobals.Instance.C1Value.Value * LFGlobals.Instance.C1Tolerance.Value / 100);
-                double c2Lower = LFGlobals.Instance.C2Value.Value + (LFGlobals.Instance.C2Value.Value * LFGlobals.Instance.C2Tolerance.Value / 100);
-                double c3Lower = LFGlobals.Instance.C3Value.Value + (LFGlobals.Instance.C3Value.Value * LFGlobals.Instance.C3Tolerance.Value / 100);
-                double r2Lower = LFGlobals.Instance.R2Value.Value + (LFGlobals.Instance.R2Value.Value * LFGlobals.Instance.R2Tolerance.Value / 100);
-                double r3Lower = LFGlobals.Instance.R3Value.Value + (LFGlobals.Instance.R3Value.Value * LFGlobals.Instance.R3Tolerance.Value / 100);
+                double c1WithTol = LFGlobals.Instance.C1Value.Value + (LFGlobals.Instance.C1Value.Value * LFGlobals.Instance.C1Tolerance.Value / 100);
+                double c2WithTol = LFGlobals.Instance.C2Value.Value + (LFGlobals.Instance.C2Value.Value * LFGlobals.Instance.C2Tolerance.Value / 100);
+                double c3WithTol = LFGlobals.Instance.C3Value.Value + (LFGlobals.Instance.C3Value.Value * LFGlobals.Instance.C3Tolerance.Value / 100);
+                double r2WithTol = LFGlobals.Instance.R2Value.Value + (LFGlobals.Instance.R2Value.Value * LFGlobals.Instance.R2Tolerance.Value / 100);
+                double r3WithTol = LFGlobals.Instance.R3Value.Value + (LFGlobals.Instance.R3Value.Value * LFGlobals.Instance.R3Tolerance.Value / 100);
                 double kvcoval = LFGlobals.Instance.Kvco.Value + (LFGlobals.Instance.KvcoTolerance.Value / 100) * LFGlobals.Instance.Kvco.Value;
                 double iCP = LFGlobals.Instance.CPCurrent.Value + (LFGlobals.Instance.CPCurrentTolerance.Value / 100) * LFGlobals.Instance.CPCurrent.Value;
                 double Ndivider = LFGlobals.Instance.NValue.Value;
-                double Rdivider = LFGlobals.Instance.PValue.Value;
+                double Pdivider = LFGlobals.Instance.PValue.Value;
                 // The feedback division is N × P. The suggestion routines divide by the same
                 // product, and gatherChartPoints folds it into its loop gain.
-                double ndivrdiv = Ndivider * Rdivider;
-                double T1, T2, T3;
-                // T1, T2 and T3 are the coefficients of the filter impedance denominator s·(T3·s²
-                // + T2·s + T1). returnTransferFunction takes them in reverse order, as a2, a1 and
+                double ndivpdiv = Ndivider * Pdivider;
+                double A0, A1, A2;
+                // A0, A1 and A2 are the coefficients of the filter impedance denominator s·(A2·s²
+                // + A1·s + A0). returnTransferFunction takes them in reverse order, as a2, a1 and
                 // a0. In the passive set the constant term is the total capacitance; the active
                 // set leaves C3 out of it.
                 if (isActive)//Active Calculations
                 {
-                    T1 = c1Lower + c2Lower;
-                    T2 = c1Lower * c2Lower * r2Lower + (c1Lower + c2Lower) * c3Lower * r3Lower;
-                    T3 = c1Lower * c2Lower * c3Lower * r2Lower * r3Lower;
+                    A0 = c1WithTol + c2WithTol;
+                    A1 = c1WithTol * c2WithTol * r2WithTol + (c1WithTol + c2WithTol) * c3WithTol * r3WithTol;
+                    A2 = c1WithTol * c2WithTol * c3WithTol * r2WithTol * r3WithTol;
                 }
                 else //Passive Calculations
                 {
-                    T1 = c1Lower + c2Lower + c3Lower;
-                    T2 = c2Lower * c3Lower * r2Lower + c1Lower * c2Lower * r2Lower + c1Lower * c3Lower * r3Lower + c2Lower * c3Lower * r3Lower;
-                    T3 = c1Lower * c2Lower * r2Lower * c3Lower * r3Lower;
+                    A0 = c1WithTol + c2WithTol + c3WithTol;
+                    A1 = c2WithTol * c3WithTol * r2WithTol + c1WithTol * c2WithTol * r2WithTol + c1WithTol * c3WithTol * r3WithTol + c2WithTol * c3WithTol * r3WithTol;
+                    A2 = c1WithTol * c2WithTol * r2WithTol * c3WithTol * r3WithTol;
 
                 }
                 Complex G;//The Loop Gain Funtion
@@ -611,14 +611,14 @@ namespace LoopFilterTool.Classes
                 // above 0 dB moves sUp up, which relies on the gain falling with frequency. A
                 // point within ±dStep dB counts as the crossing.
                 double dStep = 0.01;
-                double dHighFreq = 10;
-                double dLowFreq = 10000000;
+                double dLowFreq = 10;
+                double dHighFreq = 10000000;
                 // dOmega and dPhaseMargin stay 0 unless a point inside the dStep band is found,
                 // and in that case those zeros are what reach the GUI.
                 double dOmega = 0;
                 double dPhaseMargin = 0;
-                Complex sUp = new Complex(0, dHighFreq * 2 * Math.PI);
-                Complex sDown = new Complex(0, dLowFreq * 2 * Math.PI);
+                Complex sUp = new Complex(0, dLowFreq * 2 * Math.PI);
+                Complex sDown = new Complex(0, dHighFreq * 2 * Math.PI);
                 bool rootFound = false;
                 Complex sX = new Complex(0, 0);
                 Complex sXPrev = new Complex(0, 0);
@@ -633,11 +633,11 @@ namespace LoopFilterTool.Classes
                         break;
                     }
                     sX = (sDown + sUp) / 2;
-                    s = returnTransferFunction(isActive, c2Lower, r2Lower, T3, T2, T1, sX);
+                    s = returnTransferFunction(isActive, c2WithTol, r2WithTol, A2, A1, A0, sX);
                     // Open-loop gain G = Kvco · Icp · Z(s) / (N · P · s), with both gains already
                     // tolerance-adjusted. Its magnitude in dB decides which end of the interval
                     // moves.
-                    G = kvcoval * iCP * s / (ndivrdiv * sX);
+                    G = kvcoval * iCP * s / (ndivpdiv * sX);
                     gAbs = 20 * Math.Log10(Complex.Abs(G));
                     if (gAbs > 0 + dStep)
                     {
@@ -659,17 +659,17 @@ namespace LoopFilterTool.Classes
                 }
 
                 // T is R2·C2, the zero time constant.
-                double T = r2Lower * c2Lower;
-                double b = T3 / T1;
-                double b1 = T2 / T1;
+                double T = r2WithTol * c2WithTol;
+                double b = A2 / A0;
+                double b1 = A1 / A0;
                 double roots, roots2, omega3dbPos;
                 // roots is the time constant of the 3rd-order pole and roots2 that of the other
                 // pole. For the active filter they are R3·C3 and R2 times the series value of C1
                 // and C2.
                 if (isActive)
                 {
-                    roots = r3Lower * c3Lower;
-                    roots2 = r2Lower * (c1Lower * c2Lower / (c1Lower + c2Lower));
+                    roots = r3WithTol * c3WithTol;
+                    roots2 = r2WithTol * (c1WithTol * c2WithTol / (c1WithTol + c2WithTol));
                     // omega3dbPos = T · ωc² · (roots + roots2), with ωc in rad/s. It is written to
                     // GammaOptimizationParam, the field both suggestion routines read gamma from.
                     omega3dbPos = T * Math.Pow((dOmega * (2 * Math.PI)), 2) * (roots2 + roots);
@@ -677,7 +677,7 @@ namespace LoopFilterTool.Classes
                 else
                 {
                     // For the passive filter the two pole time constants are the roots of x² −
-                    // b1·x + b, with b1 = T2/T1 and b = T3/T1. The minus sign gives the smaller
+                    // b1·x + b, with b1 = A1/A0 and b = A2/A0. The minus sign gives the smaller
                     // root. roots2 = b / roots gives the larger one, because the product of the
                     // roots is b. A negative discriminant makes Math.Sqrt return NaN, which then
                     // flows into every value shown below.
@@ -689,7 +689,7 @@ namespace LoopFilterTool.Classes
                 double T31 = roots / roots2;//this is the ratio of the 3rd order time constant to the loop time constant trans formed into a percentage
                 // This runs before the GUI fields are overwritten. With chartIndex -1,
                 // gatherChartPoints returns false at once and touches no chart data.
-                gatherChartPoints(chartIndex, isActive, roots2, T, roots, T1, T2, T3);//gahter the chart points
+                gatherChartPoints(chartIndex, isActive, roots2, T, roots, A0, A1, A2);//gahter the chart points
                 if (chartIndex == -1)//in the case that the charts are not open update the values in the GUI with new calculated values
                 {
                     // The 3rd-order pole in Hz is 1/(2π·roots); roots = 1 µs gives about 159 kHz.
@@ -707,11 +707,10 @@ namespace LoopFilterTool.Classes
                 return true;
             }
             catch (Exception ex) { UnHandleError("Calculate_LoopBW_PhaseMargin", ex.ToString());
-                Constants cinstance = LFGlobals.Instance.Variables;
                 // Ten flags, one per signal index 0–9 that gatherChartPoints can set. A fresh
                 // array marks none as calculated, so ExportChartArray would write only the
                 // frequency column.
-                cinstance.chartCalculated = new bool[10];
+                LFGlobals.Instance.Variables.chartCalculated = new bool[10];
                 LFGlobals.Instance.ExportGraphItem.Enabled = false;//when this actino fails export of chart data may not  be available so disables this option
                 return false; }
 
@@ -1634,52 +1633,52 @@ namespace LoopFilterTool.Classes
             try
             {
                 // Charge Pump Current Tolerance
-                double c1Lower = LFGlobals.Instance.CPCurrent.Value * (1 + LFGlobals.Instance.CPCurrentTolerance.Value / 100);
-                if (c1Lower <= 0)
+                double cpCurrentWithTol = LFGlobals.Instance.CPCurrent.Value * (1 + LFGlobals.Instance.CPCurrentTolerance.Value / 100);
+                if (cpCurrentWithTol <= 0)
                 {
-                    MessageBox.Show("CP Current is not valid:" + "\r\n[" + LFGlobals.Instance.CPCurrent.Value + " + (" + LFGlobals.Instance.CPCurrent.Value + " * " + LFGlobals.Instance.CPCurrentTolerance.Value + " / 100 )] = " + c1Lower.ToString() + " <= 0" + "\r\n" , "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("CP Current is not valid:" + "\r\n[" + LFGlobals.Instance.CPCurrent.Value + " + (" + LFGlobals.Instance.CPCurrent.Value + " * " + LFGlobals.Instance.CPCurrentTolerance.Value + " / 100 )] = " + cpCurrentWithTol.ToString() + " <= 0" + "\r\n" , "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
 
                 // KVCOMargin Tolerance
-                double c1Higher = LFGlobals.Instance.Kvco.Value * (1 + LFGlobals.Instance.KvcoTolerance.Value / 100);
-                if (c1Higher <= 0)
+                double kvcoWithTol = LFGlobals.Instance.Kvco.Value * (1 + LFGlobals.Instance.KvcoTolerance.Value / 100);
+                if (kvcoWithTol <= 0)
                 {
-                    MessageBox.Show("KVCO (Hz / V) is not valid:" + "\r\n[" + LFGlobals.Instance.Kvco.TextValue + " + (" + LFGlobals.Instance.Kvco.TextValue + " * " + LFGlobals.Instance.KvcoTolerance.Value + " / 100 )] = " + c1Higher.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("KVCO (Hz / V) is not valid:" + "\r\n[" + LFGlobals.Instance.Kvco.TextValue + " + (" + LFGlobals.Instance.Kvco.TextValue + " * " + LFGlobals.Instance.KvcoTolerance.Value + " / 100 )] = " + kvcoWithTol.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 
                 if (RCs)
                 {
-                    double rc1Lower = LFGlobals.Instance.C1Value.Value * (1 + LFGlobals.Instance.C1Tolerance.Value / 100);
-                    double rc2Lower = LFGlobals.Instance.R2Value.Value * (1 + LFGlobals.Instance.R2Tolerance.Value / 100);
-                    double rc2Higher = LFGlobals.Instance.C2Value.Value * (1 + LFGlobals.Instance.C2Tolerance.Value / 100);
-                    double rc3Lower = LFGlobals.Instance.R3Value.Value * (1 + LFGlobals.Instance.R3Tolerance.Value / 100);
-                    double rc3Higher = LFGlobals.Instance.C3Value.Value * (1 + LFGlobals.Instance.C3Tolerance.Value / 100);
+                    double c1WithTol = LFGlobals.Instance.C1Value.Value * (1 + LFGlobals.Instance.C1Tolerance.Value / 100);
+                    double r2WithTol = LFGlobals.Instance.R2Value.Value * (1 + LFGlobals.Instance.R2Tolerance.Value / 100);
+                    double c2WithTol = LFGlobals.Instance.C2Value.Value * (1 + LFGlobals.Instance.C2Tolerance.Value / 100);
+                    double r3WithTol = LFGlobals.Instance.R3Value.Value * (1 + LFGlobals.Instance.R3Tolerance.Value / 100);
+                    double c3WithTol = LFGlobals.Instance.C3Value.Value * (1 + LFGlobals.Instance.C3Tolerance.Value / 100);
 
-                    if (rc1Lower <= 0)
+                    if (c1WithTol <= 0)
                     {
-                        MessageBox.Show("C1 is not valid:" + "\r\n[" + LFGlobals.Instance.C1Value.Value + " + (" + LFGlobals.Instance.C1Value.Value + " * " + LFGlobals.Instance.C1Tolerance.Value + " / 100 )] = " + rc1Lower.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("C1 is not valid:" + "\r\n[" + LFGlobals.Instance.C1Value.Value + " + (" + LFGlobals.Instance.C1Value.Value + " * " + LFGlobals.Instance.C1Tolerance.Value + " / 100 )] = " + c1WithTol.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    if (rc2Lower <= 0)
+                    if (r2WithTol <= 0)
                     {
-                        MessageBox.Show("R2 is not valid:" + "\r\n[" + LFGlobals.Instance.R2Value.Value + " + (" + LFGlobals.Instance.R2Value.Value + " * " + LFGlobals.Instance.R2Tolerance.Value + " / 100 )] = " + rc2Lower.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("R2 is not valid:" + "\r\n[" + LFGlobals.Instance.R2Value.Value + " + (" + LFGlobals.Instance.R2Value.Value + " * " + LFGlobals.Instance.R2Tolerance.Value + " / 100 )] = " + r2WithTol.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    if (rc2Higher <= 0)
+                    if (c2WithTol <= 0)
                     {
-                        MessageBox.Show("C2 Current is not valid:" + "\r\n[" + LFGlobals.Instance.C2Value.Value + " + (" + LFGlobals.Instance.C2Value.Value + " * " + LFGlobals.Instance.C2Tolerance.Value + " / 100 )] = " + rc2Higher.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("C2 Current is not valid:" + "\r\n[" + LFGlobals.Instance.C2Value.Value + " + (" + LFGlobals.Instance.C2Value.Value + " * " + LFGlobals.Instance.C2Tolerance.Value + " / 100 )] = " + c2WithTol.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    if (rc3Lower <= 0)
+                    if (r3WithTol <= 0)
                     {
-                        MessageBox.Show("R3 Current is not valid:" + "\r\n[" + LFGlobals.Instance.R3Value.Value + " + (" + LFGlobals.Instance.R3Value.Value + " * " + LFGlobals.Instance.R3Tolerance.Value + " / 100 )] = " + rc3Lower.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("R3 Current is not valid:" + "\r\n[" + LFGlobals.Instance.R3Value.Value + " + (" + LFGlobals.Instance.R3Value.Value + " * " + LFGlobals.Instance.R3Tolerance.Value + " / 100 )] = " + r3WithTol.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    if (rc3Higher <= 0)
+                    if (c3WithTol <= 0)
                     {
-                        MessageBox.Show("C3 Current is not valid:" + "\r\n[" + LFGlobals.Instance.C3Value.Value + " + (" + LFGlobals.Instance.C3Value.Value + " * " + LFGlobals.Instance.C3Tolerance.Value + " / 100 )] = " + rc3Higher.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("C3 Current is not valid:" + "\r\n[" + LFGlobals.Instance.C3Value.Value + " + (" + LFGlobals.Instance.C3Value.Value + " * " + LFGlobals.Instance.C3Tolerance.Value + " / 100 )] = " + c3WithTol.ToString() + " <= 0" + "\r\n", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
 
@@ -1700,11 +1699,11 @@ namespace LoopFilterTool.Classes
             {
                 if (chartIndex != -1)//if chartIndex is -1 then just calculate Loop Bandwidth and Phase Margin as descibed throughout this document.
                 {
-                    double c1Lower = LFGlobals.Instance.C1Value.Value + (LFGlobals.Instance.C1Value.Value * LFGlobals.Instance.C1Tolerance.Value / 100);
-                    double c2Lower = LFGlobals.Instance.C2Value.Value + (LFGlobals.Instance.C2Value.Value * LFGlobals.Instance.C2Tolerance.Value / 100);
-                    double c3Lower = LFGlobals.Instance.C3Value.Value + (LFGlobals.Instance.C3Value.Value * LFGlobals.Instance.C3Tolerance.Value / 100);
-                    double r2Lower = LFGlobals.Instance.R2Value.Value + (LFGlobals.Instance.R2Value.Value * LFGlobals.Instance.R2Tolerance.Value / 100);
-                    double r3Lower = LFGlobals.Instance.R3Value.Value + (LFGlobals.Instance.R3Value.Value * LFGlobals.Instance.R3Tolerance.Value / 100);
+                    double c1WithTol = LFGlobals.Instance.C1Value.Value + (LFGlobals.Instance.C1Value.Value * LFGlobals.Instance.C1Tolerance.Value / 100);
+                    double c2WithTol = LFGlobals.Instance.C2Value.Value + (LFGlobals.Instance.C2Value.Value * LFGlobals.Instance.C2Tolerance.Value / 100);
+                    double c3WithTol = LFGlobals.Instance.C3Value.Value + (LFGlobals.Instance.C3Value.Value * LFGlobals.Instance.C3Tolerance.Value / 100);
+                    double r2WithTol = LFGlobals.Instance.R2Value.Value + (LFGlobals.Instance.R2Value.Value * LFGlobals.Instance.R2Tolerance.Value / 100);
+                    double r3WithTol = LFGlobals.Instance.R3Value.Value + (LFGlobals.Instance.R3Value.Value * LFGlobals.Instance.R3Tolerance.Value / 100);
                     double kVCOVal = LFGlobals.Instance.Kvco.Value + (LFGlobals.Instance.KvcoTolerance.Value / 100) * LFGlobals.Instance.Kvco.Value;
                     double iCP = LFGlobals.Instance.CPCurrent.Value + (LFGlobals.Instance.CPCurrentTolerance.Value / 100) * LFGlobals.Instance.CPCurrent.Value;
                     double w1 = kVCOVal * 2 * Math.PI;
@@ -1763,7 +1762,7 @@ namespace LoopFilterTool.Classes
                         // From here on f is in rad/s; the X arrays above hold it in Hz.
                         f = f * 2 * Math.PI;
                         s = new Complex(0, f);//creates an imaginary number on the complex plane
-                        TF = returnTransferFunction(isActive, c2Lower, r2Lower, A2, A1, A0, s);
+                        TF = returnTransferFunction(isActive, c2WithTol, r2WithTol, A2, A1, A0, s);
                         Z = new Complex(w1, 0) / new Complex(0, f);
                         // Icp/2π times 2π·Kvco/(jω) leaves Icp·Kvco/s. So TFOL = Icp·Kvco·Z(s) /
                         // (P·s), and TFCL = TFOL / N is the same G as in
