@@ -757,19 +757,20 @@ namespace LoopFilterTool.Classes
             double T1 = FindRootT1_Passive(Gamma, w, T31, phaseMargin);//does a bisection search to find T1
 
             double T2 = T1 * T31;
-            // T22 is the zero time constant R2·C2 that gamma calls for, γ / (ω²·(T1 + T2)). With γ
-            // = 1, a 10 kHz bandwidth (ω ≈ 62 832 rad/s) and T1 + T2 = 5 µs it comes to about 50.7
+            // The zero time constant R2·C2 that gamma calls for is γ / (ω²·(T1 + T2)). With γ = 1,
+            // a 10 kHz bandwidth (ω ≈ 62 832 rad/s) and T1 + T2 = 5 µs it comes to about 50.7
             // µs.
-            double T22 = (Gamma / (Math.Pow(w, 2) * (T1 + T2)));//these concepts were taken from the guide book
-            double T222 = (ipump) / (2 * Math.PI);
-            // T2222 is the total capacitance C1 + C2 + C3. It is sized from Icp/2π, 2π·Kvco, Ao,
-            // N·P and ω², times the magnitude ratio of the zero and the two poles at ω.
-            double T2222 = T222 * w1 * A0Value / (Ndivider * Pdivider * Math.Pow(w, 2)) * Math.Sqrt((1 + Math.Pow(w, 2) * Math.Pow(T22, 2)) / ((1 + Math.Pow(w, 2) * Math.Pow(T1, 2)) * (1 + Math.Pow(w, 2) * Math.Pow(T2, 2))));
-            // T1T2K and T1T2 are total capacitance times (T1 + T2) and times T1·T2. These are the
-            // first- and second-order denominator coefficients, the roles T2 and T3 play in
+            double zeroTimeConstant = (Gamma / (Math.Pow(w, 2) * (T1 + T2)));//these concepts were taken from the guide book
+            double kPhaseDetector = (ipump) / (2 * Math.PI);
+            // A0 is the total capacitance C1 + C2 + C3. It is sized from the phase detector gain
+            // Icp/2π, 2π·Kvco, Ao, N·P and ω², times the magnitude ratio of the zero and the two
+            // poles at ω.
+            double A0 = kPhaseDetector * w1 * A0Value / (Ndivider * Pdivider * Math.Pow(w, 2)) * Math.Sqrt((1 + Math.Pow(w, 2) * Math.Pow(zeroTimeConstant, 2)) / ((1 + Math.Pow(w, 2) * Math.Pow(T1, 2)) * (1 + Math.Pow(w, 2) * Math.Pow(T2, 2))));
+            // A1 and A2 are total capacitance times (T1 + T2) and times T1·T2. These are the
+            // first- and second-order denominator coefficients, as A1 and A2 in
             // Calculate_LoopBW_PhaseMargin.
-            double T1T2K = T2222 * (T1 + T2);
-            double T1T2 = T2222 * T1 * T2;
+            double A1 = A0 * (T1 + T2);
+            double A2 = A0 * T1 * T2;
 
             double c1 = 0;
             double c2 = 0;
@@ -778,13 +779,13 @@ namespace LoopFilterTool.Classes
             double r3 = 0;
 
             #region solve_for_largest_values
-            c1 = T1T2 / (T22 * T22) * (T1T2 + Math.Sqrt(1 + (T22 / T1T2 * (T22 * T2222 - T1T2K))));
-            c3 = (-T22 * T22 * c1 * c1 + T22 * T1T2K * c1 - T1T2 * T2222) / (T22 * T22 * c1 - T1T2);
+            c1 = A2 / (zeroTimeConstant * zeroTimeConstant) * (A2 + Math.Sqrt(1 + (zeroTimeConstant / A2 * (zeroTimeConstant * A0 - A1))));
+            c3 = (-zeroTimeConstant * zeroTimeConstant * c1 * c1 + zeroTimeConstant * A1 * c1 - A2 * A0) / (zeroTimeConstant * zeroTimeConstant * c1 - A2);
             // The three capacitors share the total, so c2 is whatever c1 and c3 leave. If c1 + c3
-            // exceeds T2222, c2 turns negative and r2 with it.
-            c2 = T2222 - c1 - c3;
-            r2 = T22 / c2;
-            r3 = T1T2 / (c1 * c3 * T22);
+            // exceeds A0, c2 turns negative and r2 with it.
+            c2 = A0 - c1 - c3;
+            r2 = zeroTimeConstant / c2;
+            r3 = A2 / (c1 * c3 * zeroTimeConstant);
             // In the passive case only C1, C2 and R2 are snapped; R3 and C3 are bounded against
             // the short lists below instead.
             if (LFGlobals.Instance.UseStandardValues)// adjust the RC values to attend to the avaliable stocked values of RCs
@@ -798,17 +799,15 @@ namespace LoopFilterTool.Classes
             LFGlobals.Instance.R2Value.Value = r2;
             #endregion
             #region solve for standard values
-            #region solve for standard values
             // The bounds checks below hard-code the first and last entries of these lists: 10 and
             // 4010 for resistors, 3.5e-11 and 5.625e-10 for capacitors. Changing an end of a list
             // means changing those literals too.
             List<double> resistorList = new List<double>() { 10, 30, 60, 100, 530, 1050, 2080, 4010 };
             List<double> capacitorList = new List<double>() { Methods.GetNumericValue("35p"), Methods.GetNumericValue("112.5p"), Methods.GetNumericValue("177.5p"), Methods.GetNumericValue("242.5p"), Methods.GetNumericValue("310p"), Methods.GetNumericValue("377.5p"), Methods.GetNumericValue("445p"), Methods.GetNumericValue("562.5p") };
-            double r1 = 0;
-            double r2_ = 0;
-            double c1_ = 0;
-            double c2_ = 0;
-            #endregion
+            double rLow = 0;
+            double rHigh = 0;
+            double cLow = 0;
+            double cHigh = 0;
             #region bounding Resistor and Capacitor values
             // Above the top resistor, c3 is rescaled by r3/4010 and r3 set to 4010, so that 4010 ·
             // c3 equals the original r3 · c3; r3 = 8020 with c3 = 100p gives c3 = 200p. The
@@ -816,57 +815,57 @@ namespace LoopFilterTool.Classes
             // swapped.
             if (r3 > 4010)
             {
-                r1 = 4010;
-                r2_ = 4010;
+                rLow = 4010;
+                rHigh = 4010;
                 c3 = (c3 / 4010) * r3;
                 r3 = 4010;
             }
             else if (r3 < 10)
             {
-                r1 = 10;
-                r2_ = 10;
+                rLow = 10;
+                rHigh = 10;
                 c3 = (c3 / 10) * r3;
                 r3 = 10;
             }
             else
             {
-                r1 = resistorList.LastOrDefault(x => x <= r3);
-                r2_ = resistorList.FirstOrDefault(x => x > r3);
+                rLow = resistorList.LastOrDefault(x => x <= r3);
+                rHigh = resistorList.FirstOrDefault(x => x > r3);
             }
 
             if (c3 > 5.625e-10)
             {
-                c1_ = 5.625e-10;
-                c2_ = 5.625e-10;
+                cLow = 5.625e-10;
+                cHigh = 5.625e-10;
                 r3 = (r3 / 5.625e-10) * c3;
                 c3 = 5.625e-10;
             }
             else if (c3 < 3.5e-11)
             {
-                c1_ = 3.5e-11;
-                c2_ = 3.5e-11;
+                cLow = 3.5e-11;
+                cHigh = 3.5e-11;
                 r3 = (r3 / 3.5e-11) * c3;
                 c3 = 3.5e-11;
             }
             else
             {
-                c1_ = capacitorList.LastOrDefault(x => x <= c3);
-                c2_ = capacitorList.FirstOrDefault(x => x > c3);
+                cLow = capacitorList.LastOrDefault(x => x <= c3);
+                cHigh = capacitorList.FirstOrDefault(x => x > c3);
             }
             #endregion
             #region find closest match
             double r3c = r3 * c3;
-            double e1 = Math.Abs(c1_ * r1 - r3c);
-            double e2 = Math.Abs(c1_ * r2_ - r3c);
-            double e3 = Math.Abs(c2_ * r1 - r3c);
-            double e4 = Math.Abs(c2_ * r2_ - r3c);
+            double e1 = Math.Abs(cLow * rLow - r3c);
+            double e2 = Math.Abs(cLow * rHigh - r3c);
+            double e3 = Math.Abs(cHigh * rLow - r3c);
+            double e4 = Math.Abs(cHigh * rHigh - r3c);
             if (e1 < e2 && e1 < e4 && e1 < e3)
-            { LFGlobals.Instance.C3Value.Value = c1_; LFGlobals.Instance.R3Value.Value = r1; }
+            { LFGlobals.Instance.C3Value.Value = cLow; LFGlobals.Instance.R3Value.Value = rLow; }
             else if (e2 < e3 && e2 < e4)
-            { LFGlobals.Instance.C3Value.Value = c1_; LFGlobals.Instance.R3Value.Value = r2_; }
+            { LFGlobals.Instance.C3Value.Value = cLow; LFGlobals.Instance.R3Value.Value = rHigh; }
             else if (e3 < e4)
-            { LFGlobals.Instance.C3Value.Value = c2_; LFGlobals.Instance.R3Value.Value = r1; }
-            else { LFGlobals.Instance.C3Value.Value = c2_; LFGlobals.Instance.R3Value.Value = r2_; }
+            { LFGlobals.Instance.C3Value.Value = cHigh; LFGlobals.Instance.R3Value.Value = rLow; }
+            else { LFGlobals.Instance.C3Value.Value = cHigh; LFGlobals.Instance.R3Value.Value = rHigh; }
             #endregion
             #endregion
             LFGlobals.Instance.C3Value.Value = c3; ///copys the adjusted R3 & C3 to the globals;
@@ -877,26 +876,26 @@ namespace LoopFilterTool.Classes
         }
         /// <summary>
         /// Returns the entry of the eight-value capacitor list nearest to current, with ties going
-        /// to the upper neighbour. Below the first entry c1 is 0, so the first entry comes back;
-        /// above the last, c2 is 0, so the last comes back. 200p lies 22.5p from 177.5p and 42.5p
+        /// to the upper neighbour. Below the first entry cLow is 0, so the first entry comes back;
+        /// above the last, cHigh is 0, so the last comes back. 200p lies 22.5p from 177.5p and 42.5p
         /// from 242.5p, so 177.5p is returned.
         /// </summary>
         public static double PickClosestC3Value(double current)//used if a C3 value is not avaliable in the capacitorsList as decribed in the app note.
                                                                //WARNING THIS IS A SPECIAL CASE SOLUTION AND SHOULD NOT BE USED IN ANY OTHER PARTS OF THE APP
         {
             List<double> capacitorList = new List<double>() { Methods.GetNumericValue("35p"), Methods.GetNumericValue("112.5p"), Methods.GetNumericValue("177.5p"), Methods.GetNumericValue("242.5p"), Methods.GetNumericValue("310p"), Methods.GetNumericValue("377.5p"), Methods.GetNumericValue("445p"), Methods.GetNumericValue("562.5p") };
-            double c1 = capacitorList.LastOrDefault(x => x <= current);
-            double c2 = capacitorList.FirstOrDefault(x => x > current);
-            if (c1 != 0 && Math.Abs(c1 - current) < Math.Abs(c2 - current))
+            double cLow = capacitorList.LastOrDefault(x => x <= current);
+            double cHigh = capacitorList.FirstOrDefault(x => x > current);
+            if (cLow != 0 && Math.Abs(cLow - current) < Math.Abs(cHigh - current))
             {
-                return c1;
+                return cLow;
             }
-            else if (c2 == 0)
+            else if (cHigh == 0)
             {
-                return c1;
+                return cLow;
             }
             else
-                return c2;
+                return cHigh;
 
         }
         /// <summary>
@@ -911,18 +910,18 @@ namespace LoopFilterTool.Classes
             else if (current <= 10) return 10;
             else
             {
-                double r1 = resistorList.LastOrDefault(x => x <= current);
-                double r2 = resistorList.FirstOrDefault(x => x > current);
-                if (r1 != 0 && Math.Abs(r1 - current) < Math.Abs(r2 - current))
+                double rLow = resistorList.LastOrDefault(x => x <= current);
+                double rHigh = resistorList.FirstOrDefault(x => x > current);
+                if (rLow != 0 && Math.Abs(rLow - current) < Math.Abs(rHigh - current))
                 {
-                    return r1;
+                    return rLow;
                 }
-                else if (r2 == 0)
+                else if (rHigh == 0)
                 {
-                    return r1;
+                    return rLow;
                 }
                 else
-                    return r2;
+                    return rHigh;
             }
         }
         /// <summary>
@@ -989,22 +988,22 @@ namespace LoopFilterTool.Classes
                 double T1 = FindRootT1_Active();//finds the root of the method above to gather T1
                 double T31 = LFGlobals.Instance.T3toT1.Value / 100;
                 double T2 = T1 * T31;
-                double T22 = (Gamma / (Math.Pow(w, 2) * (T1 + T2)));
-                double T222 = (ipump) / (2 * Math.PI);
+                double zeroTimeConstant = (Gamma / (Math.Pow(w, 2) * (T1 + T2)));
+                double kPhaseDetector = (ipump) / (2 * Math.PI);
                 double w1 = kVCOVal * 2 * Math.PI;
-                double T2222 = T222 * w1 * A0Value / (Ndivider * Pdivider * Math.Pow(w, 2)) * Math.Sqrt((1 + Math.Pow(w, 2) * Math.Pow(T22, 2)) / ((1 + Math.Pow(w, 2) * Math.Pow(T1, 2)) * (1 + Math.Pow(w, 2) * Math.Pow(T2, 2))));
-                // c1 + c2 equals T2222 by construction: c1 takes the fraction T1/T22 of the total
-                // and c2 the rest. With T1 = 10 µs, T22 = 50 µs and a 10n total, c1 = 2n and c2 =
-                // 8n. If T1 exceeds T22, c2 turns negative.
-                double c1 = T2222 * T1 / T22;//these concepts were taken from the guide book
-                double c2 = T2222 * (1 - T1 / T22);
+                double A0 = kPhaseDetector * w1 * A0Value / (Ndivider * Pdivider * Math.Pow(w, 2)) * Math.Sqrt((1 + Math.Pow(w, 2) * Math.Pow(zeroTimeConstant, 2)) / ((1 + Math.Pow(w, 2) * Math.Pow(T1, 2)) * (1 + Math.Pow(w, 2) * Math.Pow(T2, 2))));
+                // c1 + c2 equals A0 by construction: c1 takes the fraction T1/zeroTimeConstant of
+                // the total and c2 the rest. With T1 = 10 µs, zeroTimeConstant = 50 µs and a 10n
+                // total, c1 = 2n and c2 = 8n. If T1 exceeds zeroTimeConstant, c2 turns negative.
+                double c1 = A0 * T1 / zeroTimeConstant;//these concepts were taken from the guide book
+                double c2 = A0 * (1 - T1 / zeroTimeConstant);
                 // A zero C3 is set to 20p ahead of the division r3 = T2 / c3.
                 if (LFGlobals.Instance.C3Value.Value == 0)
                     LFGlobals.Instance.C3Value.TextValue = "20p";
                 double c3 = LFGlobals.Instance.C3Value.Value;
-                // R2·C2 equals the zero time constant T22, and R3·C3 equals T2. T2 = 1 µs with C3
+                // R2·C2 equals zeroTimeConstant, and R3·C3 equals T2. T2 = 1 µs with C3
                 // = 20p gives R3 = 50k.
-                double r2 = T22 / c2;
+                double r2 = zeroTimeConstant / c2;
                 double r3 = T2 / c3;
 
                 if (LFGlobals.Instance.UseStandardValues)// adjust the RC values to attend to the avaliable stocked values of RCs
@@ -1707,7 +1706,7 @@ namespace LoopFilterTool.Classes
                     double kVCOVal = LFGlobals.Instance.Kvco.Value + (LFGlobals.Instance.KvcoTolerance.Value / 100) * LFGlobals.Instance.Kvco.Value;
                     double iCP = LFGlobals.Instance.CPCurrent.Value + (LFGlobals.Instance.CPCurrentTolerance.Value / 100) * LFGlobals.Instance.CPCurrent.Value;
                     double w1 = kVCOVal * 2 * Math.PI;
-                    double clngthPmp = iCP / (2 * Math.PI);
+                    double kPhaseDetector = iCP / (2 * Math.PI);
                     double Pdivider = LFGlobals.Instance.PValue.Value;
                     double mDivider = LFGlobals.Instance.MValue.Value;
                     double rDivider = LFGlobals.Instance.RValue.Value;
@@ -1768,7 +1767,7 @@ namespace LoopFilterTool.Classes
                         // (P·s), and TFCL = TFOL / N is the same G as in
                         // Calculate_LoopBW_PhaseMargin. Chart 9 therefore crosses 0 dB at the
                         // bandwidth found there.
-                        TFOL = new Complex(clngthPmp, 0) * TF * Z * new Complex(dPFD, 0);
+                        TFOL = new Complex(kPhaseDetector, 0) * TF * Z * new Complex(dPFD, 0);
                         TFCL = TFOL * refComplex;
                         TFDP = TFOL * (new Complex(1, 0) + TFCL);
                         TFER = TFCL / (new Complex(1, 0) + TFCL);
