@@ -219,7 +219,7 @@ namespace LoopFilterTool.Classes
                 string sreadout = "";
                 String data_name = "";
                 String data = "";
-                long idx = 0;
+                int idx = 0;
                 bool read_3rd_data = false;
 
                 FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
@@ -240,8 +240,8 @@ namespace LoopFilterTool.Classes
                             idx = sreadout.IndexOf("=");
                             if (idx != -1)
                             {
-                                data_name = sreadout.Substring(0, (int)idx);                                
-                                data = sreadout.Substring((int)idx + 1, sreadout.Length - ((int)idx + 1));
+                                data_name = sreadout.Substring(0, idx);                                
+                                data = sreadout.Substring(idx + 1, sreadout.Length - (idx + 1));
                                 switch (data_name)
                                 {
                                     case "C1": if (!CheckNumericPrefixValue(data)) fileControlReaderError = true; else values[0] = data;
@@ -340,9 +340,9 @@ namespace LoopFilterTool.Classes
                                     // Points parse through GetNumericValue, so suffixes such as
                                     // "10k" work in the graph section too. A point may carry a
                                     // minus sign, as the dB curves that SaveSpecificFile writes do.
-                                    if (CheckNumericPrefixValue(sreadout.Substring(0, (int)idx).TrimStart('-'))) chart_x.Add(GetNumericValue(sreadout.Substring(0, (int)idx)));
+                                    if (CheckNumericPrefixValue(sreadout.Substring(0, idx).TrimStart('-'))) chart_x.Add(GetNumericValue(sreadout.Substring(0, idx)));
                                     else fileControlReaderError = true;
-                                    if (CheckNumericPrefixValue(sreadout.Substring((int)idx + 1, sreadout.Length - ((int)idx + 1)).TrimStart('-'))) chart_y.Add(GetNumericValue(sreadout.Substring((int)idx + 1, sreadout.Length - ((int)idx + 1))));
+                                    if (CheckNumericPrefixValue(sreadout.Substring(idx + 1, sreadout.Length - (idx + 1)).TrimStart('-'))) chart_y.Add(GetNumericValue(sreadout.Substring(idx + 1, sreadout.Length - (idx + 1))));
                                     else fileControlReaderError = true;
                                     chart_long = chart_long + 1;
                                 }
@@ -1217,34 +1217,34 @@ namespace LoopFilterTool.Classes
         {
             try
             {
-                string prefix = inputString;
+                string number = inputString;
                 char suffix = '\0';
-                if (prefix == "") prefix = "1";
+                if (number == "") number = "1";
                 // A zero with a suffix such as "0p" also becomes plain "1", because the suffix
                 // checks below then see the replacement, which ends in a digit.
-                if (GetNumericValue(prefix) == 0 && !tolerance) prefix = "1";
+                if (GetNumericValue(number) == 0 && !tolerance) number = "1";
 
-                if (prefix[prefix.Length - 1] == 'k' || prefix[prefix.Length - 1] == 'M' || prefix[prefix.Length - 1] == 'G' || prefix[prefix.Length - 1] == 'T' || prefix[prefix.Length - 1] == 'P')
+                if (number[number.Length - 1] == 'k' || number[number.Length - 1] == 'M' || number[number.Length - 1] == 'G' || number[number.Length - 1] == 'T' || number[number.Length - 1] == 'P')
                 {
-                    prefix = inputString.Substring(0, inputString.Length - 1);
+                    number = inputString.Substring(0, inputString.Length - 1);
                     suffix = inputString[inputString.Length - 1];
                 }
-                if (prefix[prefix.Length - 1] == 'm' || prefix[prefix.Length - 1] == 'u' || prefix[prefix.Length - 1] == 'n' || prefix[prefix.Length - 1] == 'p' || prefix[prefix.Length - 1] == 'f')
+                if (number[number.Length - 1] == 'm' || number[number.Length - 1] == 'u' || number[number.Length - 1] == 'n' || number[number.Length - 1] == 'p' || number[number.Length - 1] == 'f')
                 {
-                    prefix = inputString.Substring(0, inputString.Length - 1);
+                    number = inputString.Substring(0, inputString.Length - 1);
                     suffix = inputString[inputString.Length - 1];
                 }
-                if (prefix[0] == '.') prefix = "0" + prefix;
-                if (prefix[prefix.Length - 1] == '.') prefix = prefix.Substring(0, prefix.Length - 1);
+                if (number[0] == '.') number = "0" + number;
+                if (number[number.Length - 1] == '.') number = number.Substring(0, number.Length - 1);
 
-                if (prefix.Length > 1)
+                if (number.Length > 1)
                 {
-                    for (int i = 0; i < prefix.Length; i++)
+                    for (int i = 0; i < number.Length; i++)
                     {
 
-                        if (prefix[0] == '0' && prefix[1] == '0')
+                        if (number[0] == '0' && number[1] == '0')
                         {
-                            prefix = prefix.Substring(1, prefix.Length - 1);
+                            number = number.Substring(1, number.Length - 1);
                             // Stepping i back keeps the loop running for every leading zero, so
                             // "0005" becomes "5". A zero directly before the point is kept, as in
                             // "0.5".
@@ -1252,36 +1252,36 @@ namespace LoopFilterTool.Classes
                         }
                         else
                         {
-                            if (prefix[0] == '0' && prefix[1] != '.')
+                            if (number[0] == '0' && number[1] != '.')
                             {
-                                prefix = prefix.Substring(1, prefix.Length - 1);
+                                number = number.Substring(1, number.Length - 1);
                             }
                             break;
                         }
                     }
                 }
-                if (prefix.IndexOf('.') != -1)
+                if (number.IndexOf('.') != -1)
                 {
-                    for (int i = prefix.Length - 1; i >= 0; i--)
+                    for (int i = number.Length - 1; i >= 0; i--)
                     {
                         // After the two adjustments above a dot is never first or last, so any
-                        // prefix reaching here has at least three characters and Length - 2 is a
+                        // number reaching here has at least three characters and Length - 2 is a
                         // valid index.
-                        if (prefix[prefix.Length - 1] == '0' && prefix[prefix.Length - 2] == '0')
+                        if (number[number.Length - 1] == '0' && number[number.Length - 2] == '0')
                         {
-                            prefix = prefix.Substring(0, prefix.Length - 1);
+                            number = number.Substring(0, number.Length - 1);
                         }
                         else
                         {
-                            if (prefix[prefix.Length - 1] == '0')
+                            if (number[number.Length - 1] == '0')
                             {
-                                if (prefix[prefix.Length - 2] == '.')
+                                if (number[number.Length - 2] == '.')
                                 {
-                                    prefix = prefix.Substring(0, prefix.Length - 2);
+                                    number = number.Substring(0, number.Length - 2);
                                 }
                                 else
                                 {
-                                    prefix = prefix.Substring(0, prefix.Length - 1);
+                                    number = number.Substring(0, number.Length - 1);
                                 }
                             }
                             break;
@@ -1289,8 +1289,8 @@ namespace LoopFilterTool.Classes
                     }
                 }
 
-                if (suffix != '\0') prefix = prefix + suffix;
-                return prefix;
+                if (suffix != '\0') number = number + suffix;
+                return number;
             }
             catch (Exception ex) { UnHandleError("AdjustNumericFormat", ex.ToString()); return "1"; }
         }
@@ -1302,8 +1302,7 @@ namespace LoopFilterTool.Classes
         {
             try
             {
-                string data = "";
-                data = inputString;
+                string data = inputString;
 
                 if (data == "") return true;
 
@@ -1339,8 +1338,7 @@ namespace LoopFilterTool.Classes
         {
             try
             {
-                string data = "";
-                data = inputString;
+                string data = inputString;
 
                 if (data == "") return false;
                 if (data[0] == '-')
@@ -1383,8 +1381,7 @@ namespace LoopFilterTool.Classes
         {
             try
             {
-                string data = "";
-                data = inputString;
+                string data = inputString;
 
                 if (data == "") return true;
 
@@ -1746,7 +1743,7 @@ namespace LoopFilterTool.Classes
                     double f;
                     // Logarithmic sweep: i steps in decades by chartResolution, so 1 kHz to 1 MHz
                     // at 0.01 gives 301 points. The chart arrays need at least that many rows.
-                    for (double i = Math.Log10((double)LFGlobals.Instance.FrequencyStart.Value); i <= Math.Log10((double)LFGlobals.Instance.FrequencyStop.Value); i = i + chartResolution)
+                    for (double i = Math.Log10(LFGlobals.Instance.FrequencyStart.Value); i <= Math.Log10(LFGlobals.Instance.FrequencyStop.Value); i = i + chartResolution)
                     {
                         f = Math.Pow(10, i);
                         LFGlobals.Instance.Variables.chartArrayX[index, chartIndex] = f;
@@ -2216,7 +2213,7 @@ namespace LoopFilterTool.Classes
                 LFGlobals.Instance.Variables.chartScaleTypeX = ScaleTypeX;
                 LFGlobals.Instance.Variables.chartScaleTypeY = ScaleTypeY;
                 int i = 0;
-                int j1 = 0;
+                int shownSignals = 0;
                 LFGlobals.Instance.Charts[LFGlobals.Instance.Variables.chartCounter].mSChart.Series[20].Points.Clear();
                 // After a load, thirdChartLenght equals both list counts, since
                 // TransferFileIntoGUI sets it to the pair count.
@@ -2269,7 +2266,7 @@ namespace LoopFilterTool.Classes
                             i++;
                         } while (!(i > LFGlobals.Instance.Variables.chartArrayMaxIndex));
                         LFGlobals.Instance.Charts[LFGlobals.Instance.Variables.chartCounter].mSChart.Series[i1].Name = Constants.chartArrayY_Heading[i1];
-                        j1++;
+                        shownSignals++;
                     }
                     else //just make sure that nothing is on if the Chart Class is not showning it and make sure the values are erased
                     {
@@ -2279,10 +2276,10 @@ namespace LoopFilterTool.Classes
                         LFGlobals.Instance.Charts[LFGlobals.Instance.Variables.chartCounter].mSChart.Series[i1 + 10].Points.Clear();
                     }
                 }
-                LFGlobals.Instance.Charts[LFGlobals.Instance.Variables.chartCounter].numSignals = j1.ToString();
+                LFGlobals.Instance.Charts[LFGlobals.Instance.Variables.chartCounter].numSignals = shownSignals.ToString();
                 // A log Y axis shows the single-curve min and max with engineering suffixes, a
                 // linear one as plain numbers.
-                if (j1 == 1)//show the max and min fields only if one curve is on the chart
+                if (shownSignals == 1)//show the max and min fields only if one curve is on the chart
                 {
                     if (LFGlobals.Instance.Variables.chartScaleTypeY == "log")
                     {
