@@ -35,11 +35,11 @@ namespace LoopFilterTool.Classes
         /// </summary>
         protected virtual void CheckActualValue()
         {
-            string tempString1 = GetStringValue(_ActualValue);
-            string tempString2 = FormBox.Text;
-            if (tempString1 != tempString2)
+            string cachedText = GetStringValue(_ActualValue);
+            string boxText = FormBox.Text;
+            if (cachedText != boxText)
             {
-                _ActualValue = GetNumericValue(tempString2);
+                _ActualValue = GetNumericValue(boxText);
             }
         }
 
@@ -97,10 +97,10 @@ namespace LoopFilterTool.Classes
                     for (int i = 0; i < 5; i++)
                     {
                         if (testchar == prefixHigh[i])
-                            return Double.Parse(cutString) * (double)Math.Pow(10, (double)(i + 1) * 3);//i+1
+                            return Double.Parse(cutString) * Math.Pow(10, (i + 1) * 3);
 
                         if (testchar == prefixLow[i])
-                            return Double.Parse(cutString) * (double)Math.Pow(10, (double)(-(i + 1) * 3));//i+1
+                            return Double.Parse(cutString) * Math.Pow(10, -(i + 1) * 3);
                     }
                     return Double.Parse(inputString);
                 }
@@ -123,11 +123,11 @@ namespace LoopFilterTool.Classes
             { 
                 string[] prefixPlus = { "k", "M", "G", "T", "P" };
                 string[] prefixMinus = { "m", "u", "n", "p", "f" };
-                string test = "";
-                for (int i = 0; i < 4; i++) test += "#";
+                string maxPrecision = "";
+                for (int i = 0; i < 4; i++) maxPrecision += "#";
 
                 // Multiplies by 1000 up to five times until the magnitude reaches 1, picking m, u,
-                // n, p or f. The comment on this line is kept in its original wording.
+                // n, p or f.
                 if (Math.Abs(inputdouble) < 1d)
                 { // przesun w lewo
                     for (int i = 0; i < 5; i++)
@@ -135,11 +135,11 @@ namespace LoopFilterTool.Classes
                         inputdouble *= 1000;
                         if (Math.Abs(inputdouble) >= 1)
                         {
-                            return inputdouble.ToString("0." + test) + prefixMinus[i];
+                            return inputdouble.ToString("0." + maxPrecision) + prefixMinus[i];
                         }
                     }
                     // Below 1f the value is now in f units.
-                    if (inputdouble != 0) return inputdouble.ToString("0." + test) + prefixMinus[4];
+                    if (inputdouble != 0) return inputdouble.ToString("0." + maxPrecision) + prefixMinus[4];
                 }
 
                 // Divides by 1000 until the magnitude is under 999. For example, 999.5 becomes
@@ -150,11 +150,11 @@ namespace LoopFilterTool.Classes
                     for (int i = 0; i < 5; i++)
                     {
                         inputdouble /= 1000;
-                        if (Math.Abs(inputdouble) < 999) return inputdouble.ToString("0." + test) + prefixPlus[i];
+                        if (Math.Abs(inputdouble) < 999) return inputdouble.ToString("0." + maxPrecision) + prefixPlus[i];
                     }
                 }
 
-                return inputdouble.ToString("0." + test);
+                return inputdouble.ToString("0." + maxPrecision);
             }
             catch {
                 return inputdouble.ToString();
@@ -171,49 +171,49 @@ namespace LoopFilterTool.Classes
         {
             try
             {
-                string tempString = inputString;
-                char tempChar = '\0';
-                if (tempString == "") tempString = "1";
-                if (GetNumericValue(tempString) == 0 && !tolerance) tempString = "1";
-                if (tempString[tempString.Length - 1] == 'k'
-                    || tempString[tempString.Length - 1] == 'M'
-                    || tempString[tempString.Length - 1] == 'G'
-                    || tempString[tempString.Length - 1] == 'T'
-                    || tempString[tempString.Length - 1] == 'P'
-                    || tempString[tempString.Length - 1] == 'm'
-                    || tempString[tempString.Length - 1] == 'u'
-                    || tempString[tempString.Length - 1] == 'n'
-                    || tempString[tempString.Length - 1] == 'p'
-                    || tempString[tempString.Length - 1] == 'f')
+                string number = inputString;
+                char suffix = '\0';
+                if (number == "") number = "1";
+                if (GetNumericValue(number) == 0 && !tolerance) number = "1";
+                if (number[number.Length - 1] == 'k'
+                    || number[number.Length - 1] == 'M'
+                    || number[number.Length - 1] == 'G'
+                    || number[number.Length - 1] == 'T'
+                    || number[number.Length - 1] == 'P'
+                    || number[number.Length - 1] == 'm'
+                    || number[number.Length - 1] == 'u'
+                    || number[number.Length - 1] == 'n'
+                    || number[number.Length - 1] == 'p'
+                    || number[number.Length - 1] == 'f')
                 {
-                    tempString = inputString.Substring(0, inputString.Length - 1);
-                    tempChar = inputString[inputString.Length - 1];
+                    number = inputString.Substring(0, inputString.Length - 1);
+                    suffix = inputString[inputString.Length - 1];
                 }
 
                 // A leading dot gets a zero in front so the leading-zero pass below still leaves a
                 // digit before the point.
-                if(tempString[0] == '.')
-                    tempString = "0" + tempString;
+                if(number[0] == '.')
+                    number = "0" + number;
 
-                if(tempString[tempString.Length - 1] == '.')
-                    tempString =tempString.Substring(0, tempString.Length - 1);
+                if(number[number.Length - 1] == '.')
+                    number =number.Substring(0, number.Length - 1);
 
                 // Strips leading zeros one at a time but keeps the zero in "0.x". For example,
                 // "007" becomes "7".
-                if (tempString.Length > 1)
+                if (number.Length > 1)
                 {
-                    for (int i = 0; i < tempString.Length; i++)
+                    for (int i = 0; i < number.Length; i++)
                     {
-                        if (tempString[0] == '0' && tempString[1] == '0')
+                        if (number[0] == '0' && number[1] == '0')
                         {
-                            tempString = tempString.Substring(1, tempString.Length - 1);
+                            number = number.Substring(1, number.Length - 1);
                             i--;
                         }
                         else
                         {
-                            if (tempString[0] == '0' && tempString[1] != '.')
+                            if (number[0] == '0' && number[1] != '.')
                             {
-                                tempString = tempString.Substring(1, tempString.Length - 1);
+                                number = number.Substring(1, number.Length - 1);
                             }
                             break;
                         }
@@ -223,35 +223,35 @@ namespace LoopFilterTool.Classes
                 // Trims trailing zeros only when there is a decimal point, and drops a point that
                 // is left dangling. For example, "7.500" becomes "7.5" and "3.0" becomes "3".
                 // Integers such as "100" are left alone.
-                if (tempString.IndexOf('.') != -1)
+                if (number.IndexOf('.') != -1)
                 {
-                    for (int i = tempString.Length - 1; i >= 0; i--)
+                    for (int i = number.Length - 1; i >= 0; i--)
                     {
-                        if (tempString[tempString.Length - 1] == '0' && tempString[tempString.Length - 2] == '0')
+                        if (number[number.Length - 1] == '0' && number[number.Length - 2] == '0')
                         {
-                            tempString = tempString.Substring(0, tempString.Length - 1);
+                            number = number.Substring(0, number.Length - 1);
                         }
                         else
                         {
-                            if (tempString[tempString.Length - 1] == '0')
+                            if (number[number.Length - 1] == '0')
                             {
-                                if (tempString[tempString.Length - 2] == '.')
+                                if (number[number.Length - 2] == '.')
                                 {
-                                    tempString = tempString.Substring(0, tempString.Length - 2);
+                                    number = number.Substring(0, number.Length - 2);
                                 }
                                 else
                                 {
-                                    tempString = tempString.Substring(0, tempString.Length - 1);
+                                    number = number.Substring(0, number.Length - 1);
                                 }
                             }
                             break;
                         }
                     }
                 }
-                if (tempChar != '\0')
-                    tempString += tempChar;
+                if (suffix != '\0')
+                    number += suffix;
 
-                return tempString;
+                return number;
             }
             catch (Exception ex)
             {
@@ -289,11 +289,11 @@ namespace LoopFilterTool.Classes
 
         protected override void CheckActualValue()
         {
-            string tempString1 = GetStringValue(_ActualValue);
-            string tempString2 = FormComboBox.Text;
-            if (tempString1 != tempString2)
+            string cachedText = GetStringValue(_ActualValue);
+            string boxText = FormComboBox.Text;
+            if (cachedText != boxText)
             {
-                _ActualValue = GetNumericValue(tempString2);
+                _ActualValue = GetNumericValue(boxText);
             }
         }
     }
