@@ -2292,15 +2292,15 @@ namespace LoopFilterTool.Forms
 		{
 			try
 			{
-				int ii = 0;
+				int row = 0;
 				if (LFGlobals.Instance.Variables.chartArrayShow[LFGlobals.Instance.Variables.functionCurveNo])
 				{
 					do
 					{
-						ii++;
-					} while (ii < LFGlobals.Instance.Variables.chartArrayMaxIndex && position >= (this.ScaleTypeX == "log" ? Math.Log10(LFGlobals.Instance.Variables.chartArrayX[ii, LFGlobals.Instance.Variables.functionCurveNo]) : LFGlobals.Instance.Variables.chartArrayX[ii, LFGlobals.Instance.Variables.functionCurveNo]));
+						row++;
+					} while (row < LFGlobals.Instance.Variables.chartArrayMaxIndex && position >= (this.ScaleTypeX == "log" ? Math.Log10(LFGlobals.Instance.Variables.chartArrayX[row, LFGlobals.Instance.Variables.functionCurveNo]) : LFGlobals.Instance.Variables.chartArrayX[row, LFGlobals.Instance.Variables.functionCurveNo]));
 					graphNo = LFGlobals.Instance.Variables.functionCurveNo;
-					return ii;
+					return row;
 				}
 				else
 					return 0;
@@ -2358,7 +2358,7 @@ namespace LoopFilterTool.Forms
 					actual_RadioButton5.Checked = false;
 					actual_RadioButton6.Checked = false;
 					actualCurveSelected = false;
-					index = int.Parse((thisRB.Name.Substring(20, 1)));
+					index = int.Parse(thisRB.Name.Substring(20, 1));
 				}
 
 				// Both groups take the curve name from actual_LabelN. A background row is
@@ -2441,7 +2441,7 @@ namespace LoopFilterTool.Forms
 				}
 				else {
 					actual = false;
-					index = int.Parse((thisCHB.Name.Substring(17, 1)));
+					index = int.Parse(thisCHB.Name.Substring(17, 1));
 				}
 
 				switch (index) {
@@ -2505,7 +2505,7 @@ namespace LoopFilterTool.Forms
 					countCheckedCheckBoxes();
 					if (actual) {
 						if (thisCHB.Checked == true) {
-							((mSChart).Series[seriePos]).Enabled = true;
+							mSChart.Series[seriePos].Enabled = true;
 							switch (index) {
 								case 1:
 									actual_RadioButton1.Enabled = true;
@@ -2528,49 +2528,49 @@ namespace LoopFilterTool.Forms
 							}
 						}
 						else {
-							((mSChart).Series[seriePos]).Enabled = false;
+							mSChart.Series[seriePos].Enabled = false;
 							switch (index) {
 								case 1:
 									// If the hidden curve was the cursor target, the cursor moves
 									// to the first curve still checked.
 									if (actual_RadioButton1.Checked) {
 										actual_RadioButton1.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									actual_RadioButton1.Enabled = false;
 									break;
 								case 2:
 									if (actual_RadioButton2.Checked) {
 										actual_RadioButton2.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									actual_RadioButton2.Enabled = false;
 									break;
 								case 3:
 									if (actual_RadioButton3.Checked) {
 										actual_RadioButton3.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									actual_RadioButton3.Enabled = false;
 									break;
 								case 4:
 									if (actual_RadioButton4.Checked) {
 										actual_RadioButton4.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									actual_RadioButton4.Enabled = false;
 									break;
 								case 5:
 									if (actual_RadioButton5.Checked) {
 										actual_RadioButton5.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									actual_RadioButton5.Enabled = false;
 									break;
 								case 6:
 									if (actual_RadioButton6.Checked) {
 										actual_RadioButton6.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									actual_RadioButton6.Enabled = false;
 									break;
@@ -2579,7 +2579,7 @@ namespace LoopFilterTool.Forms
 					}
 					else {
 						if (thisCHB.Checked == true) {
-							((mSChart).Series[seriePos + 10]).Enabled = true;
+							mSChart.Series[seriePos + 10].Enabled = true;
 							switch (index) {
 								case 1:
 									previous_RadioButton1.Enabled = true;
@@ -2602,47 +2602,47 @@ namespace LoopFilterTool.Forms
 							}
 						}
 						else {
-							((mSChart).Series[seriePos + 10]).Enabled = false;
+							mSChart.Series[seriePos + 10].Enabled = false;
 							switch (index) {
 								case 1:
 									if (previous_RadioButton1.Checked) {
 										previous_RadioButton1.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									previous_RadioButton1.Enabled = false;
 									break;
 								case 2:
 									if (previous_RadioButton2.Checked) {
 										previous_RadioButton2.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									previous_RadioButton2.Enabled = false;
 									break;
 								case 3:
 									if (previous_RadioButton3.Checked) {
 										previous_RadioButton3.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									previous_RadioButton3.Enabled = false;
 									break;
 								case 4:
 									if (previous_RadioButton4.Checked) {
 										previous_RadioButton4.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									previous_RadioButton4.Enabled = false;
 									break;
 								case 5:
 									if (previous_RadioButton5.Checked) {
 										previous_RadioButton5.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									previous_RadioButton5.Enabled = false;
 									break;
 								case 6:
 									if (previous_RadioButton6.Checked) {
 										previous_RadioButton6.Checked = false;
-										changeComboBoxToTheNearest();
+										changeRadioButtonToTheNearest();
 									}
 									previous_RadioButton6.Enabled = false;
 									break;
@@ -2657,7 +2657,7 @@ namespace LoopFilterTool.Forms
         /// Scans actual rows 1-6 and then background rows 1-6, and selects the radio of the first
         /// checked box. If nothing is checked, nothing changes.
         /// </summary>
-        private void changeComboBoxToTheNearest()
+        private void changeRadioButtonToTheNearest()
         {
             bool changed = false;
 
