@@ -83,11 +83,11 @@ namespace LoopFilterTool.Classes
 
         }
         
-        private MetricDouble _StartFrequency;
+        private MetricDouble _FrequencyStart;
         public MetricDouble FrequencyStart
         {
-            get { return _StartFrequency; }
-            set { _StartFrequency = value; }
+            get { return _FrequencyStart; }
+            set { _FrequencyStart = value; }
         }
 
         private MetricDouble _FrequencyStop;
