@@ -621,7 +621,6 @@ namespace LoopFilterTool.Classes
                 Complex sDown = new Complex(0, dHighFreq * 2 * Math.PI);
                 bool rootFound = false;
                 Complex sX = new Complex(0, 0);
-                Complex sXPrev = new Complex(0, 0);
                 Complex sPrev;
                 double gAbs;
                 while (!rootFound)//this find the loops root
