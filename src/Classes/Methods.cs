@@ -661,7 +661,7 @@ namespace LoopFilterTool.Classes
                 double T = r2WithTol * c2WithTol;
                 double b = A2 / A0;
                 double b1 = A1 / A0;
-                double roots, roots2, omega3dbPos;
+                double roots, roots2, Gamma;
                 // roots is the time constant of the 3rd-order pole and roots2 that of the other
                 // pole. For the active filter they are R3·C3 and R2 times the series value of C1
                 // and C2.
@@ -669,9 +669,9 @@ namespace LoopFilterTool.Classes
                 {
                     roots = r3WithTol * c3WithTol;
                     roots2 = r2WithTol * (c1WithTol * c2WithTol / (c1WithTol + c2WithTol));
-                    // omega3dbPos = T · ωc² · (roots + roots2), with ωc in rad/s. It is written to
+                    // Gamma = T · ωc² · (roots + roots2), with ωc in rad/s. It is written to
                     // GammaOptimizationParam, the field both suggestion routines read gamma from.
-                    omega3dbPos = T * Math.Pow((dOmega * (2 * Math.PI)), 2) * (roots2 + roots);
+                    Gamma = T * Math.Pow((dOmega * (2 * Math.PI)), 2) * (roots2 + roots);
                 }
                 else
                 {
@@ -682,7 +682,7 @@ namespace LoopFilterTool.Classes
                     // flows into every value shown below.
                     roots = (b1 - Math.Sqrt(b1 * b1 - 4 * b)) / 2;
                     roots2 = b / roots;
-                    omega3dbPos = T * Math.Pow((dOmega * (2 * Math.PI)), 2) * (roots2 + roots);
+                    Gamma = T * Math.Pow((dOmega * (2 * Math.PI)), 2) * (roots2 + roots);
                 }
                 // Stored ×100: roots of 1 µs over roots2 of 10 µs gives 0.1, shown as 10.
                 double T31 = roots / roots2;//this is the ratio of the 3rd order time constant to the loop time constant trans formed into a percentage
@@ -696,7 +696,7 @@ namespace LoopFilterTool.Classes
                     LFGlobals.Instance.T3toT1.Value = T31 * 100;
                     LFGlobals.Instance.PhaseMargin.TextValue = Methods.GetStringValue(dPhaseMargin);
                     LFGlobals.Instance.LoopBandwidth.Value = dOmega;
-                    LFGlobals.Instance.GammaOptimizationParam.TextValue = GetStringValue(omega3dbPos);
+                    LFGlobals.Instance.GammaOptimizationParam.TextValue = GetStringValue(Gamma);
                     // PFD spur attenuation in dB is 20·log10(√(1 + (2π·fPFD·R3·C3)²)), using the
                     // nominal R3 and C3, not the tolerance-adjusted ones. With fPFD = 1 MHz, R3 =
                     // 1k and C3 = 100p the product is 2π·10⁶·10³·10⁻¹⁰ ≈ 0.628, giving about 1.45
